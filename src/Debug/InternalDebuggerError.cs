@@ -1,0 +1,15 @@
+using System;
+
+namespace Galaxy_Script_Editor.Debug
+{
+    /// <summary>
+    /// Exception carrying only a message.
+    /// </summary>
+    class InternalDebuggerError : Exception
+    {
+        public InternalDebuggerError(String msg)
+            : base(msg)
+        {
+        }
+    }
+}
