@@ -1,0 +1,3 @@
+using Galaxy_Script_Editor.AST.analysis;
+
+namespace Galaxy_Script_Editor.AST.node{using System;using System.Collections;using GenericCollectionToSableTypedwp;using Galaxy_Script_Editor.AST.analysis;public sealed class AIntToStringUnop : PUnop{public AIntToStringUnop(){}public override Object Clone(){return new AIntToStringUnop();}public override void Apply(Switch sw){((Analysis) sw).CaseAIntToStringUnop(this);}public override String ToString(){return "";}internal override void RemoveChild(Node child){}internal override void ReplaceChild(Node oldChild, Node newChild){}}}

@@ -1,0 +1,3 @@
+using Galaxy_Script_Editor.AST.analysis;
+
+namespace Galaxy_Script_Editor.AST.node{using System;using System.Collections;using GenericCollectionToSableTypedwp;using Galaxy_Script_Editor.AST.analysis;public sealed class AShortToStringUnop : PUnop{public AShortToStringUnop(){}public override Object Clone(){return new AShortToStringUnop();}public override void Apply(Switch sw){((Analysis) sw).CaseAShortToStringUnop(this);}public override String ToString(){return "";}internal override void RemoveChild(Node child){}internal override void ReplaceChild(Node oldChild, Node newChild){}}}

@@ -1,0 +1,3 @@
+using Galaxy_Script_Editor.AST.analysis;
+
+namespace Galaxy_Script_Editor.AST.node{using System;using System.Collections;using GenericCollectionToSableTypedwp;using Galaxy_Script_Editor.AST.analysis;public sealed class ATrueBool : PBool{public ATrueBool(){}public override Object Clone(){return new ATrueBool();}public override void Apply(Switch sw){((Analysis) sw).CaseATrueBool(this);}public override String ToString(){return "";}internal override void RemoveChild(Node child){}internal override void ReplaceChild(Node oldChild, Node newChild){}}}

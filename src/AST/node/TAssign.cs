@@ -1,0 +1,3 @@
+using Galaxy_Script_Editor.AST.analysis;
+
+namespace Galaxy_Script_Editor.AST.node{using System;using Galaxy_Script_Editor.AST.analysis;public sealed class TAssign : Token{public TAssign(string text){Text = text;}public TAssign(string text, int line, int pos){Text = text;Line = line;Pos = pos;}public override Object Clone(){return new TAssign(Text, Line, Pos);}public override void Apply(Switch sw){((Analysis) sw).CaseTAssign(this);}}}

@@ -1,0 +1,3 @@
+using Galaxy_Script_Editor.AST.analysis;
+
+namespace Galaxy_Script_Editor.AST.node{using System;using Galaxy_Script_Editor.AST.analysis;public sealed class TDot : Token{public TDot(string text){Text = text;}public TDot(string text, int line, int pos){Text = text;Line = line;Pos = pos;}public override Object Clone(){return new TDot(Text, Line, Pos);}public override void Apply(Switch sw){((Analysis) sw).CaseTDot(this);}}}

@@ -1,0 +1,3 @@
+using Galaxy_Script_Editor.AST.analysis;
+
+namespace Galaxy_Script_Editor.AST.node{using System;using Galaxy_Script_Editor.AST.analysis;public sealed class TFalse : Token{public TFalse(string text){Text = text;}public TFalse(string text, int line, int pos){Text = text;Line = line;Pos = pos;}public override Object Clone(){return new TFalse(Text, Line, Pos);}public override void Apply(Switch sw){((Analysis) sw).CaseTFalse(this);}}}

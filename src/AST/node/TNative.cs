@@ -1,0 +1,3 @@
+using Galaxy_Script_Editor.AST.analysis;
+
+namespace Galaxy_Script_Editor.AST.node{using System;using Galaxy_Script_Editor.AST.analysis;public sealed class TNative : Token{public TNative(string text){Text = text;}public TNative(string text, int line, int pos){Text = text;Line = line;Pos = pos;}public override Object Clone(){return new TNative(Text, Line, Pos);}public override void Apply(Switch sw){((Analysis) sw).CaseTNative(this);}}}
