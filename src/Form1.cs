@@ -89,22 +89,22 @@ namespace Galaxy_Script_Editor
 			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(16,16).GetHicon()));
 			DefaultIconIndex = ++i ;
 
-			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons\\MethodIcon.bmp").GetHicon()));
+			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons/MethodIcon.bmp").GetHicon()));
 			MethodIconIndex = ++i ;
 
-			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons\\LocalIcon.bmp").GetHicon()));
+			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons/LocalIcon.bmp").GetHicon()));
 			LocalIconIndex = ++i ;
 
-			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons\\ConstLocalIcon.bmp").GetHicon()));
+			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons/ConstLocalIcon.bmp").GetHicon()));
 			ConstLocalIconIndex = ++i ;
 
-			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons\\FieldIcon.bmp").GetHicon()));
+			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons/FieldIcon.bmp").GetHicon()));
 			FieldIconIndex = ++i ;
 
-			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons\\ConstFieldIcon.bmp").GetHicon()));
+			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons/ConstFieldIcon.bmp").GetHicon()));
 			ConstFieldIconIndex = ++i ;
 
-			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons\\StructIcon.bmp").GetHicon()));
+			list.Images.Add(System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap("Icons/StructIcon.bmp").GetHicon()));
 			StructIconIndex = ++i ;
 			
 			sbControl.AutoListIcons = list;
@@ -1669,6 +1669,7 @@ namespace Galaxy_Script_Editor
 				outputBox.Invoke(new DelegateP1TokenP2stringP3stringVoid(AddError), pArgs);
 				return;
 			}
+			hasErrors = true;
 			outputBox.SelectedText = "Error in ";
 			outputBox.SelectedText = "\"" + name + "\" " + AST.Util.TokenToStringPos(token);
 			outputBox.SelectedText = ": " + message + "\n";
@@ -1701,9 +1702,8 @@ namespace Galaxy_Script_Editor
 			}
 
 			// The link text is parsed by position, assuming the layout that TokenToStringPos
-			// produces after the quoted file name. The first number is shifted by -2 and used as
-			// X.
-			sbControl.Caret.SetPos(new TextPoint(int.Parse(info.Substring(1, info.IndexOf(',') -1)) -2, int.Parse(info.Substring(info.IndexOf(',') + 1, info.Length - info.IndexOf(',') -2))));
+			// produces after the quoted file name: [line,pos], both counted from 1.
+			sbControl.Caret.SetPos(new TextPoint(int.Parse(info.Substring(info.IndexOf(',') + 1, info.Length - info.IndexOf(',') -2)) - 1, int.Parse(info.Substring(1, info.IndexOf(',') -1)) - 1));
 		}
 
 

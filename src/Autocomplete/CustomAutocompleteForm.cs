@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using System.Drawing;
-using Galaxy_Script_Editor.AST.Phases.EnviromentBuilding;
+using Data = Galaxy_Script_Editor.AST.Phases.EnviromentBuilding.Data;
 using Galaxy_Script_Editor.AST.node;
 using System.Linq;
 using Galaxy_Script_Editor.AST;
@@ -340,17 +340,17 @@ namespace Galaxy_Script_Editor.Autocomplete
 			// was added.
 			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap(16, 16).GetHicon()));
 			DefaultIconIndex = ++i;
-			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons\\MethodIcon.bmp").GetHicon()));
+			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons/MethodIcon.bmp").GetHicon()));
 			MethodIconIndex = ++i;
-			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons\\LocalIcon.bmp").GetHicon()));
+			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons/LocalIcon.bmp").GetHicon()));
 			LocalIconIndex = ++i;
-			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons\\ConstLocalIcon.bmp").GetHicon()));
+			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons/ConstLocalIcon.bmp").GetHicon()));
 			ConstLocalIconIndex = ++i;
-			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons\\FieldIcon.bmp").GetHicon()));
+			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons/FieldIcon.bmp").GetHicon()));
 			FieldIconIndex = ++i;
-			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons\\ConstFieldIcon.bmp").GetHicon()));
+			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons/ConstFieldIcon.bmp").GetHicon()));
 			ConstFieldIconIndex = ++i;
-			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons\\StructIcon.bmp").GetHicon()));
+			list.ImageList.Images.Add(Icon.FromHandle(new Bitmap("Icons/StructIcon.bmp").GetHicon()));
 			StructIconIndex = ++i;
 
 

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Puzzle.SyntaxBox.NET3._5.Delegates;
-using Puzzle.SyntaxBox.NET3._5;
 using System.Windows.Forms;
 using Galaxy_Script_Editor.AST.node;
 using Alsing.SourceCode;
 using Galaxy_Script_Editor.Debug.Datatypes;
-using Galaxy_Script_Editor.AST.Phases.TypeChecking;
+using Data = Galaxy_Script_Editor.AST.Phases.TypeChecking.Data;
 using System.Threading;
 
 namespace Galaxy_Script_Editor.Debug

@@ -1,6 +1,6 @@
 using System;
 
-namespace Galaxy_Script_Editor.Debug
+namespace Galaxy_Script_Editor.Debug.Datatypes
 {
     /// <summary>
     /// Exception carrying only a message.
