@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Galaxy_Script_Editor.AST.node;
+using Galaxy_Script_Editor.AST;
 using Alsing.SourceCode;
 using Galaxy_Script_Editor.Debug.Datatypes;
 using Data = Galaxy_Script_Editor.AST.Phases.TypeChecking.Data;
@@ -93,6 +94,12 @@ namespace Galaxy_Script_Editor.Debug
             {
                 IsPaused = false;
                 canStep = true;
+                // Fields of included files first, so an initialiser can read the fields it sees.
+                foreach (AFieldDecl field in Enumerable.Reverse(new List<Data>() { data }.Concat(Util.GetAllIncludes(data))).SelectMany(d => d.fields))
+                {
+                    Datatype value = TypeManager.GetDefaultInstance(Util.TypeToString(field.GetType()));
+                    fields[field.GetName().Text] = field.GetInit() == null ? value : callstack[0].ImplicitCast(callstack[0].Evaluate(field.GetInit()), value);
+                }
                 // Blocks inside the method wherever it waits on the semaphore while paused.
                 Datatype rt = callstack[0].Invoke(new Datatype[] { });
                 canStep = false;
@@ -156,10 +163,11 @@ namespace Galaxy_Script_Editor.Debug
 
         public Datatype GetField(string name)
         {
-            return null;
+            return fields[name];
         }
         public void SetField(string name, Datatype type)
         {
+            fields[name] = type;
         }
     }
 }

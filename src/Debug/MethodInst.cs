@@ -428,6 +428,27 @@ namespace Galaxy_Script_Editor.Debug
                 stack.Add(locals[node.GetName().Text]);
         }
 
+        public override void CaseAFieldLvalue(AFieldLvalue node)
+        {
+            if (toSaveOnLeftSide != null)
+            {
+                executer.SetField(node.GetName().Text, ImplicitCast(toSaveOnLeftSide, executer.GetField(node.GetName().Text)));
+                toSaveOnLeftSide = null;
+            }
+            else
+                stack.Add(executer.GetField(node.GetName().Text));
+        }
+
+        /// <summary>
+        /// Evaluates an expression outside a statement, as a field's initialiser.
+        /// </summary>
+        public Datatype Evaluate(PExp exp)
+        {
+            exp.Apply(this);
+            Datatype value = stack[0]; stack.Clear();
+            return value;
+        }
+
         delegate void DelegateVoid();
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 
 namespace Galaxy_Script_Editor.Debug.Datatypes
@@ -87,12 +88,12 @@ namespace Galaxy_Script_Editor.Debug.Datatypes
 			get {
 				string major = this.MajorNumber.ToString();
 				// The fraction is written as the decimal value of MinorNumber / 4096, e.g. 2048
-				// gives 0.5 and the text "x.5"; only the part after a comma separator is kept.
+				// gives 0.5 and the text "x.5"; only the part after the decimal point is kept.
 				double result = this.MinorNumber;
 				result /= 4096;
-				string minor = result.ToString();
-				if (minor.Contains(","))
-					minor = minor.Substring(minor.IndexOf(',') + 1);
+				string minor = result.ToString(CultureInfo.InvariantCulture);
+				if (minor.Contains("."))
+					minor = minor.Substring(minor.IndexOf('.') + 1);
 				return major + "." + minor;
 			}
 		}
@@ -110,12 +111,10 @@ namespace Galaxy_Script_Editor.Debug.Datatypes
 			if (text[text.Length - 1] == '.')
 				text += "0";
 			string major = text.Substring(0, text.IndexOf('.'));
-			// The fraction is parsed with a comma separator, so this relies on a culture using ','
-			// as the decimal separator.
-			string minor = "0," + text.Substring(text.IndexOf('.') + 1);
+			string minor = "0." + text.Substring(text.IndexOf('.') + 1);
 			DTFixed result = new DTFixed();
 			result.MajorNumber = uint.Parse(major);
-			float m = float.Parse(minor);
+			float m = float.Parse(minor, CultureInfo.InvariantCulture);
 			m *= 4096;
 			uint mm = (uint)m;
 			// Rounds to the nearest 1/4096: 0.1 * 4096 = 409.6 becomes 410.
