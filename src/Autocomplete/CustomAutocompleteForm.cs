@@ -123,8 +123,8 @@ namespace Galaxy_Script_Editor.Autocomplete
 
 			if (updateThread == null)
 			{
-				updateThread = new Thread(Init);
-				updateThread.Start();
+				updateThread = Thread.CurrentThread;
+				Init();
 			}
 
 			// Busy-waits until the UI thread started in Init has constructed the form and assigned
@@ -140,9 +140,9 @@ namespace Galaxy_Script_Editor.Autocomplete
 		{
 			inst = new CustomAutocompleteForm();
 
-			// The popup gets its own message loop on updateThread, so all its controls belong to
-			// that thread.
-			Application.Run(inst);
+			// The popup shares the message loop of the thread that creates it: under Mono, a
+			// second thread with a message loop of its own deadlocks with the first on the display.
+			inst.Show();
 		}
 
 		/// <summary>

@@ -61,7 +61,7 @@ namespace Galaxy_Script_Editor.Tests
         /// </summary>
         public object Data
         {
-            get { return typeof(Form1).GetField("userDefs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form); }
+            get { return Field("userDefs"); }
         }
 
         /// <summary>
@@ -96,15 +96,23 @@ namespace Galaxy_Script_Editor.Tests
             }
         }
 
+        /// <summary>
+        /// Waits until the parser has taken the latest text and is done with it.
+        /// </summary>
         public string WaitForParser()
         {
             Stopwatch watch = Stopwatch.StartNew();
-            while (Status != "Parsing done" && Status != "Critical errors found")
+            while ((Status != "Parsing done" && Status != "Critical errors found") || (bool)Field("parsing") || Field("parseMe") != null)
             {
                 Assert.True(watch.ElapsedMilliseconds < 30000, "the parser did not finish");
                 Thread.Sleep(20);
             }
             return Output;
+        }
+
+        private object Field(string name)
+        {
+            return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
         public void Click(params string[] path)
