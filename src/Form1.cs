@@ -1187,7 +1187,8 @@ namespace Galaxy_Script_Editor
 											break;
 										}
 									}
-									TIdentifier id = new TIdentifier(name, line, column);
+									// Line +1 matches the parser's token line numbering, as for autocomplete.
+									TIdentifier id = new TIdentifier(name, line + 1, column);
 
 									//if statements shouldnt get tooltip info
 									if(name == "if" || name == "while")

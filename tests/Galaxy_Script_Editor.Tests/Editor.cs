@@ -115,8 +115,12 @@ namespace Galaxy_Script_Editor.Tests
             return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
+        /// <summary>
+        /// Clicks a menu item, with the document taken as saved so that no question is asked.
+        /// </summary>
         public void Click(params string[] path)
         {
+            typeof(Form1).GetField("unsavedChanges", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, false);
             On(() =>
             {
                 ToolStripItemCollection items = Find<MenuStrip>("menuStrip1").Items;
@@ -132,8 +136,7 @@ namespace Galaxy_Script_Editor.Tests
 
         public void Dispose()
         {
-            typeof(Form1).GetField("unsavedChanges", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, false);
-            On(() => Form.Close());
+            Click("filesToolStripMenuItem", "exitToolStripMenuItem");
             ui.Join();
         }
     }

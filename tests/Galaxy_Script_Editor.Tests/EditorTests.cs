@@ -1,8 +1,11 @@
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Alsing.SourceCode;
 using Alsing.Windows.Forms;
+using Galaxy_Script_Editor.Autocomplete;
 using Xunit;
 
 namespace Galaxy_Script_Editor.Tests
@@ -36,6 +39,26 @@ namespace Galaxy_Script_Editor.Tests
 
             editor.Type(" x = y;");
             Assert.Equal("Error in \"Unsaved file\" [1,38]: y does not match any previously defined fields or locals\n", editor.WaitForParser());
+        }
+
+        [Fact]
+        public void CompletesANameAndShowsTheParametersOfACall()
+        {
+            editor.Parse("int counter = 1; void f(int a, fixed b) { } void m() { }");
+            editor.On(() => editor.Find<SyntaxBoxControl>("sbControl").Caret.SetPos(new TextPoint(55, 0)));
+            editor.Type("f(1, cou");
+            Assert.Equal("(int a, |fixed b|)", editor.On(() => string.Join("|", editor.Form.OwnedForms.OfType<ToolTipForm>().Single().Controls.Cast<Control>().OrderBy(label => label.Left).Select(label => label.Text))));
+            Assert.Equal("counter:int", editor.On(() => CustomAutocompleteForm.inst.ListSelectedItem.DisplayedText));
+            editor.Type("\n");
+            Assert.Equal("int counter = 1; void f(int a, fixed b) { } void m() { f(1, counter}", editor.On(() => editor.Form.sbDoc.Text));
+        }
+
+        [Fact]
+        public void TheDefaultSkeletonOpensWithoutErrors()
+        {
+            editor.Click("filesToolStripMenuItem", "newToolStripMenuItem", "defaultSkeletonToolStripMenuItem");
+            Assert.Equal("", editor.WaitForParser());
+            Assert.Equal(File.ReadAllText("default.galaxy"), editor.On(() => editor.Form.sbDoc.Text));
         }
 
         [Fact]
