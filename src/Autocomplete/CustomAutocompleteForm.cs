@@ -127,8 +127,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 				Init();
 			}
 
-			// Busy-waits until the UI thread started in Init has constructed the form and assigned
-			// inst.
+			// Init has constructed the form and assigned inst, so the wait ends at once.
 			do
 			{ }
 			while (inst == null);
