@@ -1325,8 +1325,9 @@ namespace Galaxy_Script_Editor
 				{
 					tooltipForm.Show(this);
 					// Showing the tooltip can take activation, so focus is returned to the editor
-					// form.
+					// form and its text control.
 					Activate();
+					sbControl.Focus();
 				}
 				else
 				{

@@ -9,6 +9,27 @@ namespace Galaxy_Script_Editor
             InitializeComponent();
         }
 
+        protected override bool ShowWithoutActivation
+        {
+            get { return true; }
+        }
+
+        /// <summary>
+        /// A popup window that never takes activation, so the keyboard stays with the editor.
+        /// </summary>
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams createParams = base.CreateParams;
+                // WS_POPUP
+                createParams.Style = unchecked((int)0x80000000);
+                // WS_EX_NOACTIVATE | WS_EX_TOOLWINDOW | WS_EX_TOPMOST
+                createParams.ExStyle |= 0x08000088;
+                return createParams;
+            }
+        }
+
         /// <summary>
         /// Zero-margin labels are chained edge to edge, and the form is shrunk to fit that single
         /// row.

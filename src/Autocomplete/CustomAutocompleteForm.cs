@@ -620,6 +620,27 @@ namespace Galaxy_Script_Editor.Autocomplete
 			}
 			Form1.inst.Activate();
 		}
+
+		protected override bool ShowWithoutActivation
+		{
+			get { return true; }
+		}
+
+		/// <summary>
+		/// A popup window that never takes activation, so the keyboard stays with the editor.
+		/// </summary>
+		protected override CreateParams CreateParams
+		{
+			get
+			{
+				CreateParams createParams = base.CreateParams;
+				// WS_POPUP
+				createParams.Style = unchecked((int)0x80000000);
+				// WS_EX_NOACTIVATE | WS_EX_TOOLWINDOW | WS_EX_TOPMOST
+				createParams.ExStyle |= 0x08000088;
+				return createParams;
+			}
+		}
 		/// <summary>
 		/// are we visible? 
 		/// </summary>

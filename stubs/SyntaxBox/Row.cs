@@ -15,7 +15,8 @@ namespace Alsing.SourceCode
 		}
 
 		/// <summary>
-		/// The line without its line break. Setting it updates the document and the control.
+		/// The line without its line break; a trailing '\r' set with it is dropped. Setting it
+		/// updates the document and the control.
 		/// </summary>
 		public string Text
 		{
@@ -25,7 +26,7 @@ namespace Alsing.SourceCode
 			}
 			set
 			{
-				text = value ?? "";
+				text = (value ?? "").TrimEnd('\r');
 				document.OnChange();
 			}
 		}

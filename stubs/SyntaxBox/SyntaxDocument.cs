@@ -53,7 +53,7 @@ namespace Alsing.SourceCode
 		}
 
 		/// <summary>
-		/// The rows joined by "\n". Setting it accepts "\r\n", "\r" and "\n" as line breaks.
+		/// The rows joined by "\r\n". Setting it accepts "\r\n", "\r" and "\n" as line breaks.
 		/// </summary>
 		public string Text
 		{
@@ -72,6 +72,9 @@ namespace Alsing.SourceCode
 			}
 		}
 
+		/// <summary>
+		/// The rows, each but the last with the '\r' of its line break at its end.
+		/// </summary>
 		public string[] Lines
 		{
 			get
@@ -79,7 +82,7 @@ namespace Alsing.SourceCode
 				string[] lines = new string[rows.Count];
 				for (int i = 0; i < rows.Count; i++)
 				{
-					lines[i] = rows[i].text;
+					lines[i] = i < rows.Count - 1 ? rows[i].text + "\r" : rows[i].text;
 				}
 				return lines;
 			}

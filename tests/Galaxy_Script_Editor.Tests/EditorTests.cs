@@ -39,18 +39,22 @@ namespace Galaxy_Script_Editor.Tests
 
             editor.Type(" x = y;");
             Assert.Equal("Error in \"Unsaved file\" [1,38]: y does not match any previously defined fields or locals\n", editor.WaitForParser());
+
+            editor.Parse("");
+            editor.Type("void g() {\nint a;\n}");
+            Assert.Equal("\tint a;\r", editor.On(() => editor.Form.sbDoc.Lines[1]));
         }
 
         [Fact]
         public void CompletesANameAndShowsTheParametersOfACall()
         {
-            editor.Parse("int counter = 1; void f(int a, fixed b) { } void m() { }");
-            editor.On(() => editor.Find<SyntaxBoxControl>("sbControl").Caret.SetPos(new TextPoint(55, 0)));
+            editor.Parse("int counter = 1; void f(int a, fixed b) { } void m() {\n}");
+            editor.On(() => editor.Find<SyntaxBoxControl>("sbControl").Caret.SetPos(new TextPoint(0, 1)));
             editor.Type("f(1, cou");
             Assert.Equal("(int a, |fixed b|)", editor.On(() => string.Join("|", editor.Form.OwnedForms.OfType<ToolTipForm>().Single().Controls.Cast<Control>().OrderBy(label => label.Left).Select(label => label.Text))));
             Assert.Equal("counter:int", editor.On(() => CustomAutocompleteForm.inst.ListSelectedItem.DisplayedText));
             editor.Type("\n");
-            Assert.Equal("int counter = 1; void f(int a, fixed b) { } void m() { f(1, counter}", editor.On(() => editor.Form.sbDoc.Text));
+            Assert.Equal("int counter = 1; void f(int a, fixed b) { } void m() {\r\nf(1, counter}", editor.On(() => editor.Form.sbDoc.Text));
         }
 
         [Fact]
@@ -58,7 +62,7 @@ namespace Galaxy_Script_Editor.Tests
         {
             editor.Click("filesToolStripMenuItem", "newToolStripMenuItem", "defaultSkeletonToolStripMenuItem");
             Assert.Equal("", editor.WaitForParser());
-            Assert.Equal(File.ReadAllText("default.galaxy"), editor.On(() => editor.Form.sbDoc.Text));
+            Assert.Equal(File.ReadAllText("default.galaxy").Split('\n'), editor.On(() => editor.Form.sbDoc.Lines.Select(line => line.TrimEnd('\r'))));
         }
 
         [Fact]
