@@ -19,15 +19,20 @@ namespace Galaxy_Script_Editor
         /// </summary>
         protected override CreateParams CreateParams
         {
-            get
-            {
-                CreateParams createParams = base.CreateParams;
-                // WS_POPUP
-                createParams.Style = unchecked((int)0x80000000);
-                // WS_EX_NOACTIVATE | WS_EX_TOOLWINDOW | WS_EX_TOPMOST
-                createParams.ExStyle |= 0x08000088;
-                return createParams;
-            }
+            get { return AsPopup(base.CreateParams); }
+        }
+
+        /// <summary>
+        /// Makes a form's window a popup that never takes activation; the autocomplete list uses
+        /// it too.
+        /// </summary>
+        internal static CreateParams AsPopup(CreateParams createParams)
+        {
+            // WS_POPUP
+            createParams.Style = unchecked((int)0x80000000);
+            // WS_EX_NOACTIVATE | WS_EX_TOOLWINDOW | WS_EX_TOPMOST
+            createParams.ExStyle |= 0x08000088;
+            return createParams;
         }
 
         /// <summary>

@@ -631,15 +631,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 		/// </summary>
 		protected override CreateParams CreateParams
 		{
-			get
-			{
-				CreateParams createParams = base.CreateParams;
-				// WS_POPUP
-				createParams.Style = unchecked((int)0x80000000);
-				// WS_EX_NOACTIVATE | WS_EX_TOOLWINDOW | WS_EX_TOPMOST
-				createParams.ExStyle |= 0x08000088;
-				return createParams;
-			}
+			get { return ToolTipForm.AsPopup(base.CreateParams); }
 		}
 		/// <summary>
 		/// are we visible? 
