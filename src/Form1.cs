@@ -225,19 +225,18 @@ namespace Galaxy_Script_Editor
 
 			foreach(FileInfo file in customSkeletonInfo.GetFiles())
 			{
-				// The skeleton's display name is the file name without its last extension. A file
-				// with no '.' makes LastIndexOf return -1 and Substring throw.
-				ToolStripMenuItem item = new ToolStripMenuItem(file.Name.Substring(0, file.Name.LastIndexOf('.')));
+				// The skeleton's display name is the file name without its last extension.
+				ToolStripMenuItem item = new ToolStripMenuItem(Path.GetFileNameWithoutExtension(file.Name));
 				item.Tag = file;
 				item.Click += LoadCustomSkeleton;
 				customSkeletons.DropDownItems.Add(item);
 
-				item = new ToolStripMenuItem(file.Name.Substring(0, file.Name.LastIndexOf('.')));
+				item = new ToolStripMenuItem(Path.GetFileNameWithoutExtension(file.Name));
 				item.Tag = file;
 				item.Click += EditCustomSkeleton;
 				editCustomSkeletons.DropDownItems.Add(item);
 
-				item = new ToolStripMenuItem(file.Name.Substring(0, file.Name.LastIndexOf('.')));
+				item = new ToolStripMenuItem(Path.GetFileNameWithoutExtension(file.Name));
 				item.Tag = file;
 				item.Click += RemoveCustomSkeleton;
 				removeCustomSkeletons.DropDownItems.Add(item);
@@ -793,7 +792,8 @@ namespace Galaxy_Script_Editor
 							{
 								Token methodStart = ((AABlock)pair.Key.GetBlock()).GetToken();
 
-								// This selects methods whose block starts after the caret. The
+								// A block's token is its closing brace, so this selects methods whose
+								// block ends after the caret; the first of them holds the caret. The
 								// author's comment below admits the lookup is approximate.
 								if (pos.Y < methodStart.Line || (pos.Y == methodStart.Line && pos.X < methodStart.Pos))
 								{
@@ -1519,8 +1519,9 @@ namespace Galaxy_Script_Editor
 
 						ret.AddRange(ParseIncludes(temp));
 					}
-					catch(Exception)
+					catch(Exception e)
 					{
+						AddError("Error in " + name + ": " + e.Message);
 					}
 				}
 
@@ -1537,6 +1538,7 @@ namespace Galaxy_Script_Editor
 				return null;
 			
 			var ret = data.Clone();
+			ret.includes = new Dictionary<AIncludeDecl, Data>(data.includes);
 			includeCache[ret.name] = ret;
 
 
@@ -1545,10 +1547,13 @@ namespace Galaxy_Script_Editor
 			for(int i = 0; i < data.includes.Count; i++)
 			{
 				var temp = CloneIncludes(data.includes[keys[i]]);
-				temp.parent = data;
-				temp.parentIncludeDecl = keys[i];
+				if(temp != null)
+				{
+					temp.parent = ret;
+					temp.parentIncludeDecl = keys[i];
+				}
 				
-				data.includes[keys[i]] = temp;
+				ret.includes[keys[i]] = temp;
 			}
 			return ret;
 		}
@@ -1607,7 +1612,7 @@ namespace Galaxy_Script_Editor
 					enviroment = AST.Phases.Reachability.Parse((AST.Phases.TypeChecking.Data)enviroment);
 				}
 			}
-			catch (Exception) { }
+			catch (Exception) { hasErrors = true; }
 			// hasErrors is set from other threads through AddError; this reads its current value.
 			enviroment.HasErrors = hasErrors;
 			hasErrors = hasErrsCache;
@@ -1763,7 +1768,7 @@ namespace Galaxy_Script_Editor
 			userDefs.name = "Unsaved file";
 			// Four-space indentation in the default skeleton is converted to tabs, which the brace
 			// re-indentation counts.
-			sbDoc.Text = File.OpenText("default.galaxy").ReadToEnd().Replace("    ", "\t");
+			sbDoc.Text = File.ReadAllText("default.galaxy").Replace("    ", "\t");
 			openFilePath = "";
 			unsavedChanges = false;
 
@@ -2054,7 +2059,7 @@ namespace Galaxy_Script_Editor
 				DirectoryInfo customSkeletonDir = new DirectoryInfo("custom skeletons");
 
 				FileInfo[] files = customSkeletonDir.GetFiles();
-				if (files.Any(existingFile => existingFile.Name.Substring(0, existingFile.Name.LastIndexOf('.')) == dialog.UserString))
+				if (files.Any(existingFile => Path.GetFileNameWithoutExtension(existingFile.Name) == dialog.UserString))
 				{
 					MessageBox.Show(this, "That name is already taken", "Error");
 					continue;

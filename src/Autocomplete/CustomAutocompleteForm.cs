@@ -427,6 +427,9 @@ namespace Galaxy_Script_Editor.Autocomplete
 		/// </summary>
 		private void UpdateP(Data userData)
 		{
+			// Includes are built again from this parse, so an edited include shows its new
+			// declarations.
+			includeTree = new RedBlackTree<IncludeElement>(CompareIncludes);
 			RedBlackTree<MyListBox.Item> newItems = parse(userData, false);
 
 			IEnumerator currentIdEnum = identiferTree.GetEnumerator();
@@ -935,6 +938,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 			// Width is the widest item text with a minimum of 100, plus room for the icon and
 			// scrollbar.
 			var width = list.Items.Cast<object>().Select(item => (int)g.MeasureString(item.ToString(), list.Font).Width).Aggregate(100, Math.Max);
+			g.Dispose();
 			width += 16 + 5; // icons, scrollbar
 			Width = list.Width = width;
 
@@ -955,11 +959,14 @@ namespace Galaxy_Script_Editor.Autocomplete
 		}
 
 		/// <summary>
-		/// Only a changed position re-sorts the item. It is removed before the edit and re-added
-		/// after, because changing the key in place would corrupt positionTree's ordering.
+		/// The texts are taken over at once. Only a changed position re-sorts the item. It is
+		/// removed before the edit and re-added after, because changing the key in place would
+		/// corrupt positionTree's ordering.
 		/// </summary>
 		void Copy(MyListBox.Item oldItem, MyListBox.Item newItem)
 		{
+			oldItem.DisplayedText = newItem.DisplayedText;
+			oldItem.CheckText = newItem.CheckText;
 			if (oldItem.position.Equals(newItem.position) && oldItem.scopeEnd.Equals(newItem.scopeEnd)) return;
 
 			positionTree.Remove(oldItem);

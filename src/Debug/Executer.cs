@@ -52,7 +52,7 @@ namespace Galaxy_Script_Editor.Debug
         public bool IsPaused { get; set; }
         /// <summary>
         /// True only while the invoked method is running, so Step and Run do nothing before it
-        /// starts or after it returns.
+        /// starts or after it ends.
         /// </summary>
         bool canStep; //This helps prevent communication with the thread when it is not executing any code
 
@@ -116,6 +116,7 @@ namespace Galaxy_Script_Editor.Debug
             {
                 MessageBox.Show("An unexpected error occured: " + e.Message);
             }
+            canStep = false;
             // Clears the current-line highlight left by the last executed row so the editor stops
             // marking it after the run.
             if (lastExecuted != null)
@@ -149,15 +150,17 @@ namespace Galaxy_Script_Editor.Debug
 
         public void Close()
         {
-            // Only sets a flag; the runner thread must check it and end itself, and the highlight
-            // and end event are handled here at once.
+            // Sets a flag and wakes a paused runner, which checks it and ends itself; the
+            // highlight is cleared here at once, and the end event too unless the runner is live.
             killyourself = true;
+            if (canStep && IsPaused)
+                semaphore.Release();
             if (lastExecuted != null)
             {
                 lastExecuted.Executing = false;
                 Form1.inst.sbDoc.InvokeChange();
             }
-            if (OnExecutionEnded != null)
+            if (OnExecutionEnded != null && !canStep)
                 OnExecutionEnded();
         }
 

@@ -81,8 +81,9 @@ namespace Galaxy_Script_Editor.Debug
                 return inType;
             if (inType.IsNull && outType is Datatypes.Nullable)
             {
-                // This sets the null flag on the passed target instance itself and returns that
-                // instance.
+                // A new value of the target type gets the null flag, so no variable that holds the
+                // passed instance changes with it.
+                outType = outType.MakeDefault();
                 outType.IsNull = true;
                 return outType;
             }

@@ -3,6 +3,7 @@ using System.Threading;
 using Galaxy_Script_Editor.AST.node;
 using Galaxy_Script_Editor.AST.Phases;
 using Galaxy_Script_Editor.Debug;
+using Galaxy_Script_Editor.Debug.Datatypes;
 using Xunit;
 
 namespace Galaxy_Script_Editor.Tests
@@ -64,16 +65,34 @@ namespace Galaxy_Script_Editor.Tests
             Assert.Equal("i=1 f=1.5 s=a", Locals(executer.callstack.Single()));
 
             ManualResetEvent ended = new ManualResetEvent(false);
-            executer.Close();
             executer.OnExecutionEnded += () => ended.Set();
-            executer.semaphore.Release();
+            executer.Close();
             Assert.True(ended.WaitOne(10000));
+            executer.Step();
+            Assert.False(executer.semaphore.WaitOne(0));
             editor.On(() => { editor.Form.sbDoc[10].Breakpoint = false; editor.Form.sbDoc[2].Breakpoint = false; });
 
             // The value of a whole run, read from MethodInst.Invoke as Executer reads it.
             executer.killyourself = executer.IsPaused = false;
             Assert.Equal("fixed 5.5", new[] { new MethodInst(method, executer).Invoke() }.Select(value => value.TypeName + " " + value.AsString).Single());
             Assert.Equal("true 4", executer.GetField("seen").AsString + " " + executer.GetField("counter").AsString);
+        }
+
+        [Fact]
+        public void ComparisonsAndSignedFixedValuesFollowTheScript()
+        {
+            Assert.Equal("", editor.Parse(
+                "bool greater;\n" +
+                "void compare() { greater = 2 > 2; }\n" +
+                "fixed m()\n" +
+                "{\n" +
+                "\tcompare();\n" +
+                "\treturn 0.5 - 2;\n" +
+                "}\n"));
+            Executer executer = new Executer((TypeChecking.Data)editor.Data);
+            executer.SetField("greater", new DTBool(true));
+            Datatype value = new MethodInst(executer.GetExecutableMethods().Single(method => method.GetName().Text == "m"), executer).Invoke();
+            Assert.Equal("fixed -1.5 false", value.TypeName + " " + value.AsString + " " + executer.GetField("greater").AsString);
         }
 
         private static string Locals(MethodInst call)

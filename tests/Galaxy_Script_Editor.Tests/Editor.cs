@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,6 +19,9 @@ namespace Galaxy_Script_Editor.Tests
 
         public Editor()
         {
+            // A skeleton file without an extension, as a user may leave one in the folder.
+            Directory.CreateDirectory("custom skeletons");
+            File.WriteAllText("custom skeletons/notes", "");
             ManualResetEvent shown = new ManualResetEvent(false);
             ui = new Thread(() =>
             {

@@ -55,6 +55,47 @@ namespace Galaxy_Script_Editor.Tests
             Assert.Equal("counter:int", editor.On(() => CustomAutocompleteForm.inst.ListSelectedItem.DisplayedText));
             editor.Type("\n");
             Assert.Equal("int counter = 1; void f(int a, fixed b) { } void m() {\r\nf(1, counter}", editor.On(() => editor.Form.sbDoc.Text));
+
+            editor.Parse("fixed counter = 1; void m() {\n}");
+            editor.On(() => editor.Find<SyntaxBoxControl>("sbControl").Caret.SetPos(new TextPoint(0, 1)));
+            editor.Type("cou");
+            Assert.Equal("counter:fixed", editor.On(() => CustomAutocompleteForm.inst.ListSelectedItem.DisplayedText));
+        }
+
+        [Fact]
+        public void CompletesTheMembersOfAStructLocal()
+        {
+            Assert.Equal("", editor.Parse("struct P { int a; };\nvoid m() {\n\tP p;\n\t\n}"));
+            editor.On(() => editor.Find<SyntaxBoxControl>("sbControl").Caret.SetPos(new TextPoint(1, 3)));
+            editor.Type("p.");
+            Assert.Equal("a:int", editor.On(() => CustomAutocompleteForm.inst.ListSelectedItem.DisplayedText));
+        }
+
+        [Fact]
+        public void IncludedFilesAreLinkedAndReadAgainOnReload()
+        {
+            File.WriteAllText("inner.galaxy", "int first = 1;\n");
+            File.WriteAllText("outer.galaxy", "include \"inner\"\ninclude \"absent\"\n");
+            Assert.StartsWith("Error in absent.galaxy: ", editor.Parse("include \"outer\"\nvoid m() {\n}"));
+            editor.On(() => editor.Find<SyntaxBoxControl>("sbControl").Caret.SetPos(new TextPoint(0, 2)));
+            editor.Type(" ");
+            Assert.Equal("", editor.WaitForParser());
+            AST.Phases.EnviromentBuilding.Data outer = ((AST.Phases.EnviromentBuilding.Data)editor.Data).includes.Values.Single();
+            Assert.Same(outer, outer.includes.Values.First().parent);
+
+            File.WriteAllText("inner.galaxy", "int second = 1;\n");
+            editor.Parse("include \"outer\"\nvoid m() {\n}");
+            editor.On(() => editor.Find<SyntaxBoxControl>("sbControl").Caret.SetPos(new TextPoint(0, 2)));
+            editor.Type("seco");
+            Assert.Equal("second:int", editor.On(() => CustomAutocompleteForm.inst.ListSelectedItem.DisplayedText));
+        }
+
+        [Fact]
+        public void CustomSkeletonsAreListedByName()
+        {
+            ToolStripMenuItem files = (ToolStripMenuItem)editor.Find<MenuStrip>("menuStrip1").Items["filesToolStripMenuItem"];
+            ToolStripItemCollection skeletons = ((ToolStripMenuItem)((ToolStripMenuItem)files.DropDownItems["newToolStripMenuItem"]).DropDownItems["customSkeletonsToolStripMenuItem"]).DropDownItems;
+            Assert.Contains("notes", editor.On(() => skeletons.Cast<ToolStripItem>().Select(item => item.Text).ToList()));
         }
 
         [Fact]

@@ -157,10 +157,11 @@ namespace Galaxy_Script_Editor.AST.Phases
         {
             CheckReachable(node, node.GetToken());
             
-            reachable[node.GetThenBody()] = reachable[node];
+            // A constant condition leaves the branch it never takes unreachable.
+            reachable[node.GetThenBody()] = reachable[node] && !(node.GetCondition() is ABooleanConstExp && ((ABooleanConstExp)node.GetCondition()).GetBool() is AFalseBool);
             node.GetThenBody().Apply(this);
 
-            reachable[node.GetElseBody()] = reachable[node];
+            reachable[node.GetElseBody()] = reachable[node] && !(node.GetCondition() is ABooleanConstExp && ((ABooleanConstExp)node.GetCondition()).GetBool() is ATrueBool);
             node.GetElseBody().Apply(this);
 
             // With a constant condition only the taken branch decides. Otherwise either branch

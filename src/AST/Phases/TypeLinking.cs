@@ -125,8 +125,9 @@ namespace Galaxy_Script_Editor.AST.Phases {
                                 if (methodDecl.GetBlock() == null && methodDecl.GetNative() == null) {
                                     if (!mfile.abstractMethod_links.ContainsKey(methodDecl)) {
                                         Form1.inst.AddError(node.GetName(), "No implemention of the method " + node.GetName().Text + " found (Declared at", data.name);
+                                    } else {
+                                        data.method_links.Add(node, mfile.abstractMethod_links[methodDecl]);
                                     }
-                                    data.method_links.Add(node, mfile.abstractMethod_links[methodDecl]);
                                 } else {
                                     data.method_links.Add(node, methodDecl);
                                 }

@@ -94,16 +94,19 @@ namespace Galaxy_Script_Editor.Debug.Datatypes
 				string minor = result.ToString(CultureInfo.InvariantCulture);
 				if (minor.Contains("."))
 					minor = minor.Substring(minor.IndexOf('.') + 1);
-				return major + "." + minor;
+				return (negative ? "-" : "") + major + "." + minor;
 			}
 		}
 
 		/// <summary>
-		/// Accepts "3", ".5" or "3." by completing them to "3.0", "0.5" and "3.0"; the sign is not
-		/// parsed, so a leading '-' fails in uint.Parse.
+		/// Accepts "3", ".5" or "3." by completing them to "3.0", "0.5" and "3.0"; a leading '-'
+		/// makes the value negative.
 		/// </summary>
 		public static DTFixed parse(string text)
 		{
+			bool negative = text[0] == '-';
+			if (negative)
+				text = text.Substring(1);
 			if (!text.Contains('.'))
 				text += ".0";
 			if (text[0] == '.')
@@ -119,8 +122,9 @@ namespace Galaxy_Script_Editor.Debug.Datatypes
 			uint mm = (uint)m;
 			// Rounds to the nearest 1/4096: 0.1 * 4096 = 409.6 becomes 410.
 			if (m - mm > 0.5) mm++;
-			result.MinorNumber = mm;
-			return result;
+			// Added to the whole number, so a fraction rounded up to 4096 carries into the integer part.
+			result.Number += mm;
+			return new DTFixed(result.Number, negative);
 		}
 
 		public override Datatypes.Datatype MakeDefault()

@@ -32,8 +32,7 @@ namespace Galaxy_Script_Editor.Debug.Datatypes
 
             set
             {
-                if (value == true)
-                    str = null;
+                if (value == true) { str = ""; isNull = true; isTrue = false; }
                 else
                     throw new InternalDebuggerError("Impropper use of IsNull");
             }

@@ -43,8 +43,8 @@ namespace Galaxy_Script_Editor.Debug.Datatypes {
             throw new InternalDebuggerError("< is not implemented for type " + TypeName);
         }
         public bool Gt(Datatype other) {
-            // a > b is computed as b <= a, so it depends on the other operand's Lt and Eq.
-            return other.Le(this);
+            // a > b is computed as b < a, so it depends on the other operand's Lt.
+            return other.Lt(this);
         }
         public bool Le(Datatype other) {
             // The non-short-circuit | always calls both Lt and Eq. Both must be implemented even
