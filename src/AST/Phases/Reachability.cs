@@ -158,10 +158,11 @@ namespace Galaxy_Script_Editor.AST.Phases
             CheckReachable(node, node.GetToken());
             
             // A constant condition leaves the branch it never takes unreachable.
-            reachable[node.GetThenBody()] = reachable[node] && !(node.GetCondition() is ABooleanConstExp && ((ABooleanConstExp)node.GetCondition()).GetBool() is AFalseBool);
+            PBool constant = node.GetCondition() is ABooleanConstExp ? ((ABooleanConstExp)node.GetCondition()).GetBool() : null;
+            reachable[node.GetThenBody()] = reachable[node] && !(constant is AFalseBool);
             node.GetThenBody().Apply(this);
 
-            reachable[node.GetElseBody()] = reachable[node] && !(node.GetCondition() is ABooleanConstExp && ((ABooleanConstExp)node.GetCondition()).GetBool() is ATrueBool);
+            reachable[node.GetElseBody()] = reachable[node] && !(constant is ATrueBool);
             node.GetElseBody().Apply(this);
 
             // With a constant condition only the taken branch decides. Otherwise either branch
