@@ -30,7 +30,7 @@ namespace Galaxy_Script_Editor.Debug
         /// them.
         /// </summary>
         private bool breaking = false;
-        private bool continueing = false;
+        private bool continuing = false;
         /// <summary>
         /// Not null only while an assignment is storing into its lvalue, so the lvalue visit writes
         /// instead of reads.
@@ -134,7 +134,7 @@ namespace Galaxy_Script_Editor.Debug
         public override void CaseAExpStm(AExpStm node)
         {
             // Skips the statement after a return, break or continue has been reached.
-            if (returner != null || breaking || continueing)
+            if (returner != null || breaking || continuing)
                 return;
             CheckPause(node.GetToken().Line);
             node.GetExp().Apply(this);
@@ -143,7 +143,7 @@ namespace Galaxy_Script_Editor.Debug
 
         public override void CaseAIfThenStm(AIfThenStm node)
         {
-            if (returner != null || breaking || continueing)
+            if (returner != null || breaking || continuing)
                 return;
             CheckPause(node.GetToken().Line);
             node.GetCondition().Apply(this);
@@ -153,7 +153,7 @@ namespace Galaxy_Script_Editor.Debug
         }
         public override void CaseAIfThenElseStm(AIfThenElseStm node)
         {
-            if (returner != null || breaking || continueing)
+            if (returner != null || breaking || continuing)
                 return;
             CheckPause(node.GetToken().Line);
             node.GetCondition().Apply(this);
@@ -166,7 +166,7 @@ namespace Galaxy_Script_Editor.Debug
 
         public override void CaseAWhileStm(AWhileStm node)
         {
-            if (returner != null || breaking || continueing)
+            if (returner != null || breaking || continuing)
                 return;
             // Stops looping once a return inside the body has set returner.
             while (returner == null)
@@ -179,7 +179,7 @@ namespace Galaxy_Script_Editor.Debug
                 node.GetBody().Apply(this);
                 // A continue only ends the current iteration, so it is cleared before the
                 // condition is tested again.
-                continueing = false;
+                continuing = false;
                 if (breaking)
                     break;
             }
@@ -189,14 +189,14 @@ namespace Galaxy_Script_Editor.Debug
 
         public override void CaseAEmptyStm(AEmptyStm node)
         {
-            if (returner != null || breaking || continueing)
+            if (returner != null || breaking || continuing)
                 return;
             CheckPause(node.GetToken().Line);
         }
 
         public override void CaseAVoidReturnStm(AVoidReturnStm node)
         {
-            if (returner != null || breaking || continueing)
+            if (returner != null || breaking || continuing)
                 return;
             CheckPause(node.GetToken().Line);
             returner = new DTVoid();
@@ -204,7 +204,7 @@ namespace Galaxy_Script_Editor.Debug
 
         public override void CaseAValueReturnStm(AValueReturnStm node)
         {
-            if (returner != null || breaking || continueing)
+            if (returner != null || breaking || continuing)
                 return;
             CheckPause(node.GetToken().Line);
             node.GetExp().Apply(this);
@@ -213,7 +213,7 @@ namespace Galaxy_Script_Editor.Debug
 
         public override void CaseAALocalDecl(AALocalDecl node)
         {
-            if (returner != null || breaking || continueing)
+            if (returner != null || breaking || continuing)
                 return;
             CheckPause(node.GetName().Line);
             if (node.GetInit() == null)// No init
@@ -233,17 +233,17 @@ namespace Galaxy_Script_Editor.Debug
 
         public override void CaseABreakStm(ABreakStm node)
         {
-            if (returner != null || breaking || continueing)
+            if (returner != null || breaking || continuing)
                 return;
             CheckPause(node.GetToken().Line);
             breaking = true;
         }
         public override void CaseAContinueStm(AContinueStm node)
         {
-            if (returner != null || breaking || continueing)
+            if (returner != null || breaking || continuing)
                 return;
             CheckPause(node.GetToken().Line);
-            continueing = true;
+            continuing = true;
         }
 
 
