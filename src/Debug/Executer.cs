@@ -168,9 +168,9 @@ namespace Galaxy_Script_Editor.Debug
         {
             return fields[name];
         }
-        public void SetField(string name, Datatype type)
+        public void SetField(string name, Datatype value)
         {
-            fields[name] = type;
+            fields[name] = value;
         }
     }
 }
