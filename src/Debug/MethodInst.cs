@@ -326,10 +326,10 @@ namespace Galaxy_Script_Editor.Debug
             else if (op is ALazyAndBinop || op is ALazyOrBinop)
             {
                 node.GetLeft().Apply(this);
-                DTBool i = (DTBool)stack[0];
+                DTBool left = (DTBool)stack[0];
                 // If the left value is true for ||, or false for &&, it already is the result and
                 // stays on the stack. Otherwise the right operand's value replaces it.
-                if (i.Value == (op is ALazyOrBinop))
+                if (left.Value == (op is ALazyOrBinop))
                     return;// Since we only have two boolean values there is no way the result will be the opposite value, this allows us to optimize the implementation of lazy or / lazy and
                 stack.Clear();
                 node.GetRight().Apply(this);
@@ -341,16 +341,16 @@ namespace Galaxy_Script_Editor.Debug
             if (op is ANegateUnop)
             {
                 node.GetExp().Apply(this);
-                Numeric i = (Numeric)stack[0];
+                Numeric operand = (Numeric)stack[0];
                 stack.Clear();
-                stack.Add(i.Negate());
+                stack.Add(operand.Negate());
             }
             else if (op is AComplementUnop)
             {
                 node.GetExp().Apply(this);
-                Datatype i = stack[0];
+                Datatype operand = stack[0];
                 stack.Clear();
-                stack.Add(i.Complement());
+                stack.Add(operand.Complement());
             }
         }
         public override void CaseAIntConstExp(AIntConstExp node)

@@ -117,13 +117,13 @@ namespace Galaxy_Script_Editor.Debug.Datatypes
 			string minor = "0." + text.Substring(text.IndexOf('.') + 1);
 			DTFixed result = new DTFixed();
 			result.MajorNumber = uint.Parse(major);
-			float m = float.Parse(minor, CultureInfo.InvariantCulture);
-			m *= 4096;
-			uint mm = (uint)m;
+			float fraction = float.Parse(minor, CultureInfo.InvariantCulture);
+			fraction *= 4096;
+			uint fractionBits = (uint)fraction;
 			// Rounds to the nearest 1/4096: 0.1 * 4096 = 409.6 becomes 410.
-			if (m - mm > 0.5) mm++;
+			if (fraction - fractionBits > 0.5) fractionBits++;
 			// Added to the whole number, so a fraction rounded up to 4096 carries into the integer part.
-			result.Number += mm;
+			result.Number += fractionBits;
 			return new DTFixed(result.Number, negative);
 		}
 
