@@ -89,8 +89,7 @@ namespace Galaxy_Script_Editor.Debug
             }
             if (inType is DTInt && outType is DTFixed)
             {
-                DTInt i = (DTInt)inType;
-                int value = i.Value;
+                int value = ((DTInt)inType).Value;
                 bool neg = false;
                 if (value < 0)
                 {
