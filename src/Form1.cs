@@ -322,7 +322,7 @@ namespace Galaxy_Script_Editor
 			if (InvokeRequired)
 			{
 				object[] pString = new object[] { insertedText };
-				Invoke(new DelegateP1stringVoid(InsertAutocompleteText), pString);
+				Invoke(new StringArgumentDelegate(InsertAutocompleteText), pString);
 				return;
 			}
 
@@ -382,7 +382,7 @@ namespace Galaxy_Script_Editor
 		{
 			if (this.InvokeRequired)
 			{
-				Invoke(new Event(sbControl_TextChanged), new object[] { sender, e });
+				Invoke(new EventHandler(sbControl_TextChanged), new object[] { sender, e });
 				return;
 			}
 			if (autoCompleteForm == null)
@@ -1626,7 +1626,7 @@ namespace Galaxy_Script_Editor
 			if(InvokeRequired)
 			{
 				object[] p1 = {text};
-				Invoke(new DelegateP1stringVoid(SetParserStatus), p1);
+				Invoke(new StringArgumentDelegate(SetParserStatus), p1);
 				return;
 			}
 
@@ -1647,7 +1647,7 @@ namespace Galaxy_Script_Editor
 		{
 			if(outputBox.InvokeRequired)
 			{
-				outputBox.Invoke(new DelegateRVoid(ClearErrors));
+				outputBox.Invoke(new NoArgumentDelegate(ClearErrors));
 				return;
 			}
 
@@ -1661,7 +1661,7 @@ namespace Galaxy_Script_Editor
 			if(outputBox.InvokeRequired)
 			{
 				object[] pMessage = new object[]{ message };
-				outputBox.Invoke(new DelegateP1stringVoid(AddError), pMessage);
+				outputBox.Invoke(new StringArgumentDelegate(AddError), pMessage);
 				return;
 			}
 			hasErrors = true;
@@ -1673,7 +1673,7 @@ namespace Galaxy_Script_Editor
 			if(outputBox.InvokeRequired)
 			{
 				object[] pArgs = new object[]{ token, message, name };
-				outputBox.Invoke(new DelegateP1TokenP2stringP3stringVoid(AddError), pArgs);
+				outputBox.Invoke(new AddTokenMessageDelegate(AddError), pArgs);
 				return;
 			}
 			hasErrors = true;
@@ -1687,7 +1687,7 @@ namespace Galaxy_Script_Editor
 			if(outputBox.InvokeRequired)
 			{
 				object[] pArgs = new object[]{ token, message, name };
-				outputBox.Invoke(new DelegateP1TokenP2stringP3stringVoid(AddWarning), pArgs);
+				outputBox.Invoke(new AddTokenMessageDelegate(AddWarning), pArgs);
 				return;
 			}
 			outputBox.SelectedText = "Warning, ";
@@ -1962,7 +1962,7 @@ namespace Galaxy_Script_Editor
 		{
 			if (autoCompleteForm.InvokeRequired)
 			{
-				autoCompleteForm.BeginInvoke(new DelegateRVoid(CloseAutocompleteForm));
+				autoCompleteForm.BeginInvoke(new NoArgumentDelegate(CloseAutocompleteForm));
 				return;
 			}
 			autoCompleteForm.Close();
@@ -2292,14 +2292,12 @@ namespace Galaxy_Script_Editor
 			sbDoc.Text = sbDoc.Text.Replace("\t", "    ");
 		}
 		#region delegates
-		private delegate void Event(object sender, EventArgs e);
-
 		private delegate int GetAutocompleteListCountDelegate();
 
-		private delegate MyListBox.Item GetAutocompleteSelectedItemD();
+		private delegate MyListBox.Item GetAutocompleteSelectedItemDelegate();
 
 
-		private delegate void SetAutocompleteListSelectedIndex(int i);
+		private delegate void SetAutocompleteSelectedIndexDelegate(int i);
 
 
 		private delegate void SetAutocompletePositionDelegate(int x, int y);
@@ -2309,11 +2307,11 @@ namespace Galaxy_Script_Editor
 		private delegate void UpdateAutoCompleteFormDelegate(Data data);
 		#endregion
 		#region delegate Invokes From Others
-		private delegate void DelegateP1TokenP2stringP3stringVoid(Token token, string message, string name);
+		private delegate void AddTokenMessageDelegate(Token token, string message, string name);
 
-		private delegate void DelegateP1stringVoid(string p1);
+		private delegate void StringArgumentDelegate(string text);
 
-		private delegate void DelegateRVoid();
+		private delegate void NoArgumentDelegate();
 		#endregion
 
 	}

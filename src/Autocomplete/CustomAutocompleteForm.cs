@@ -581,7 +581,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 		{
 			if (InvokeRequired)
 			{
-				BeginInvoke(new UpdateValuesD(UpdateValues));
+				BeginInvoke(new UpdateValuesDelegate(UpdateValues));
 				return;
 			}
 
@@ -618,7 +618,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 		{
 			if (Form1.inst.InvokeRequired)
 			{
-				Form1.inst.Invoke(new UpdateValuesD(FocusForm1));
+				Form1.inst.Invoke(new UpdateValuesDelegate(FocusForm1));
 				return;
 			}
 			Form1.inst.Activate();
@@ -1046,7 +1046,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 		}
 
 		private delegate void UpdatePDelegate(Data userData);
-		private delegate void UpdateValuesD();
+		private delegate void UpdateValuesDelegate();
 
 
 
