@@ -321,8 +321,7 @@ namespace Galaxy_Script_Editor
 		{
 			if (InvokeRequired)
 			{
-				object[] pString = new object[] { insertedText };
-				Invoke(new StringArgumentDelegate(InsertAutocompleteText), pString);
+				Invoke(new StringArgumentDelegate(InsertAutocompleteText), insertedText);
 				return;
 			}
 
@@ -1402,8 +1401,7 @@ namespace Galaxy_Script_Editor
 		{
 			if(InvokeRequired)
 			{
-				object[] pData = new object[]{ data };
-				Invoke(new UpdateAutoCompleteFormDelegate(UpdateAutoCompleteForm), pData);
+				Invoke(new UpdateAutoCompleteFormDelegate(UpdateAutoCompleteForm), data);
 				return;
 			}
 			autoCompleteForm.Update(data);
@@ -1625,8 +1623,7 @@ namespace Galaxy_Script_Editor
 		{
 			if(InvokeRequired)
 			{
-				object[] p1 = {text};
-				Invoke(new StringArgumentDelegate(SetParserStatus), p1);
+				Invoke(new StringArgumentDelegate(SetParserStatus), text);
 				return;
 			}
 
@@ -1660,8 +1657,7 @@ namespace Galaxy_Script_Editor
 		{
 			if(outputBox.InvokeRequired)
 			{
-				object[] pMessage = new object[]{ message };
-				outputBox.Invoke(new StringArgumentDelegate(AddError), pMessage);
+				outputBox.Invoke(new StringArgumentDelegate(AddError), message);
 				return;
 			}
 			hasErrors = true;
@@ -1672,8 +1668,7 @@ namespace Galaxy_Script_Editor
 		{
 			if(outputBox.InvokeRequired)
 			{
-				object[] pArgs = new object[]{ token, message, name };
-				outputBox.Invoke(new AddTokenMessageDelegate(AddError), pArgs);
+				outputBox.Invoke(new AddTokenMessageDelegate(AddError), token, message, name);
 				return;
 			}
 			hasErrors = true;
@@ -1686,8 +1681,7 @@ namespace Galaxy_Script_Editor
 		{
 			if(outputBox.InvokeRequired)
 			{
-				object[] pArgs = new object[]{ token, message, name };
-				outputBox.Invoke(new AddTokenMessageDelegate(AddWarning), pArgs);
+				outputBox.Invoke(new AddTokenMessageDelegate(AddWarning), token, message, name);
 				return;
 			}
 			outputBox.SelectedText = "Warning, ";
