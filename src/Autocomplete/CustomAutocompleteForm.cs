@@ -798,7 +798,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 				if (newContains)
 				{
 					List<MyListBox.Item> includedItems = null;
-					var newItem = (MyListBox.Item)newItemEnumerator.Current;
+					var newItem = newItemEnumerator.Current;
 
 					if (InScope(newItem))
 					{
