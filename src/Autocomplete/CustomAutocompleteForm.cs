@@ -43,7 +43,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 		/// </summary>
 		private RedBlackTree<MyListBox.Item> positionTree = new RedBlackTree<MyListBox.Item>(ComparePosition);
 		/// <summary>
-		/// The same items ordered by Identifier only. UpdateP diffs it against a fresh parse by
+		/// The same items ordered by Identifier only. UpdateItems diffs it against a fresh parse by
 		/// walking both trees in step.
 		/// </summary>
 		private RedBlackTree<MyListBox.Item> identiferTree = new RedBlackTree<MyListBox.Item>(CompareIdentifier);
@@ -354,7 +354,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 
 
 			// Keywords, primitives and constants are built only once, at (-1,-1) with unbounded
-			// scope, so InScope accepts them anywhere. They share the "K/" prefix, and UpdateP
+			// scope, so InScope accepts them anywhere. They share the "K/" prefix, and UpdateItems
 			// never removes them.
 			foreach (string identifier in Form1.inst.generalKeywords)
 			{
@@ -416,7 +416,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 		{
 			newUserData = userData;
 			// Parsing and diffing run on the popup's UI thread.
-			BeginInvoke(new UpdatePDelegate(UpdateP), userData);
+			BeginInvoke(new UpdateItemsDelegate(UpdateItems), userData);
 		}
 
 		/// <summary>
@@ -425,7 +425,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 		/// Matches move through Copy, so existing item objects keep their identity. What is left
 		/// over is removed (old) or added (new).
 		/// </summary>
-		private void UpdateP(Data userData)
+		private void UpdateItems(Data userData)
 		{
 			// Includes are built again from this parse, so an edited include shows its new
 			// declarations.
@@ -1045,7 +1045,7 @@ namespace Galaxy_Script_Editor.Autocomplete
 			return matchText.Length;
 		}
 
-		private delegate void UpdatePDelegate(Data userData);
+		private delegate void UpdateItemsDelegate(Data userData);
 		private delegate void UpdateValuesDelegate();
 
 
