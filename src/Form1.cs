@@ -158,8 +158,8 @@ namespace Galaxy_Script_Editor
 			// itself is added after the loop.
 			foreach(string primitive in this.primitives)
 			{
-				string[] add = new string[]{"int", "bool", "void", "fixed", "color", "byte", "sound"};
-				if(!add.Any(s => s == primitive))
+				string[] valueTypes = new string[]{"int", "bool", "void", "fixed", "color", "byte", "sound"};
+				if(!valueTypes.Any(s => s == primitive))
 				{
 					nullable.Add(primitive);
 				}
@@ -659,9 +659,9 @@ namespace Galaxy_Script_Editor
 					// checking.
 					if(userDefs is AST.Phases.TypeChecking.Data)
 					{
-						int linecpy =line;
-						int columncpy = column;
-						string lineCpy = currentText;
+						int savedLine = line;
+						int savedColumn = column;
+						string savedText = currentText;
 
 						bool first = true;
 						string word = "";
@@ -768,9 +768,9 @@ namespace Galaxy_Script_Editor
 						}
 
 
-						line = linecpy;
-						column = columncpy;
-						currentText = lineCpy;
+						line = savedLine;
+						column = savedColumn;
+						currentText = savedText;
 						if (!addAutocompleteDot && autocompletePath.Count > 0)
 						{
 
@@ -1363,12 +1363,12 @@ namespace Galaxy_Script_Editor
 					parsing = true;
 					// The pending text is taken and parseMe cleared before parsing, so an edit
 					// made during a parse sets parseMe again and triggers a new parse.
-					string parseMeAlt = parseMe;
+					string code = parseMe;
 					parseMe = null;
 					ClearErrors();
 					// Each parse gets the next generation number. ParseIncludes compares cached
 					// include data against it to decide whether to reuse the data or clone it.
-					Data enviroment = parse(parseMeAlt, userDefs.name, userDefs.generation + 1);
+					Data enviroment = parse(code, userDefs.name, userDefs.generation + 1);
 					if(enviroment != null)
 					{
 						hasErrors = enviroment.HasErrors;
