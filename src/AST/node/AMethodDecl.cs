@@ -1,7 +1,6 @@
 using System.Collections;
 using Galaxy_Script_Editor.AST.analysis;
 using System;
-using GenericCollectionToSableTypedwp;
 
 namespace Galaxy_Script_Editor.AST.node {
 /// <summary>

@@ -1,8 +1,7 @@
 using System;
 using System.Collections;
-using Galaxy_Script_Editor.AST.node;
 
-namespace GenericCollectionToSableTypedwp
+namespace Galaxy_Script_Editor.AST.node
 {
     /// <summary>
     /// The list a node keeps its list children in. Each element that enters goes through the

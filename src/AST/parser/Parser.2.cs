@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Galaxy_Script_Editor.AST.node;
-using GenericCollectionToSableTypedwp;
 using Galaxy_Script_Editor.AST.analysis;
 
 namespace Galaxy_Script_Editor.AST.parser

@@ -1,5 +1,4 @@
 using System.Collections;
-using GenericCollectionToSableTypedwp;
 using Galaxy_Script_Editor.AST.lexer;
 using Galaxy_Script_Editor.AST.node;
 

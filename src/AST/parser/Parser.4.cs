@@ -1,6 +1,5 @@
 using System.Collections;
 using Galaxy_Script_Editor.AST.node;
-using GenericCollectionToSableTypedwp;
 using Galaxy_Script_Editor.AST;
 
 namespace Galaxy_Script_Editor.AST.parser

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Galaxy_Script_Editor.AST.node;
-using GenericCollectionToSableTypedwp;
 using Galaxy_Script_Editor.AST;
 
 namespace Galaxy_Script_Editor.AST.parser
