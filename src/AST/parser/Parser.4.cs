@@ -12,16 +12,16 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New49()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             // Values come off the stack last-first: the identifier is popped before the type that
             // came before it in the source.
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PType type = (PType)list33[0];
-            TIdentifier identifier = (TIdentifier)list32[0];
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PType type = (PType)node1[0];
+            TIdentifier identifier = (TIdentifier)node2[0];
             PLocalDecl element = new AALocalDecl(null, type, identifier, null);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -30,16 +30,16 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New50()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            TConst const2 = (TConst)list33[0];
-            PType type = (PType)list32[0];
-            TIdentifier identifier = (TIdentifier)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TConst const2 = (TConst)node1[0];
+            PType type = (PType)node2[0];
+            TIdentifier identifier = (TIdentifier)node3[0];
             PLocalDecl element = new AALocalDecl(const2, type, identifier, null);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -48,36 +48,36 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New51()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PType type = (PType)list33[0];
-            TIdentifier identifier = (TIdentifier)list32[0];
-            PExp exp3 = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PType type = (PType)node1[0];
+            TIdentifier identifier = (TIdentifier)node2[0];
+            PExp exp3 = (PExp)node3[0];
             PLocalDecl element = new AALocalDecl(null, type, identifier, exp3);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
         /// Full form: const, type, identifier and initializer. Four pops in reverse source order,
-        /// so list34 holds the const token.
+        /// so node1 holds the const token.
         /// </summary>
         private ArrayList New52()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            ArrayList list34 = this.Pop();
-            TConst const2 = (TConst)list34[0];
-            PType type = (PType)list33[0];
-            TIdentifier identifier = (TIdentifier)list32[0];
-            PExp exp3 = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node4 = this.Pop();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TConst const2 = (TConst)node1[0];
+            PType type = (PType)node2[0];
+            TIdentifier identifier = (TIdentifier)node3[0];
+            PExp exp3 = (PExp)node4[0];
             PLocalDecl element = new AALocalDecl(const2, type, identifier, exp3);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -88,26 +88,26 @@ namespace Galaxy_Script_Editor.AST.parser
         {
             // The result keeps two entries, operator then expression, in that order, unlike most
             // reductions here that return a single node.
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            PAssignop op = (PAssignop)list32[0];
-            PExp exp = (PExp)list31[0];
-            atList.Add(op);
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PAssignop op = (PAssignop)node1[0];
+            PExp exp = (PExp)node2[0];
+            nodeList.Add(op);
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New54()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node2 = this.Pop();
             // The popped entry is discarded; only the expression that follows it is kept, so the
             // result holds one PExp.
             this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            PExp exp = (PExp)node2[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         /// <summary>
@@ -116,74 +116,74 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New55()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New56()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New57()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New58()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New59()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New60()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New61()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New62()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -192,70 +192,70 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New63()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            TLBrace left = (TLBrace)list31[1];
-            PBlock body = (PBlock)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            TLBrace left = (TLBrace)node1[1];
+            PBlock body = (PBlock)node1[0];
             PStm element = new ABlockStm(left, body);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New64()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New65()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New66()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New67()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New68()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PStm element = (PStm)list31[0];
-            atList.Add(element);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PStm element = (PStm)node1[0];
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New69()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            TSemicolon semicolon = (TSemicolon)list31[0];
-            PLocalDecl decl = (PLocalDecl)list32[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TSemicolon semicolon = (TSemicolon)node2[0];
+            PLocalDecl decl = (PLocalDecl)node1[0];
             PStm element = new ALocalDeclStm(semicolon, decl);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -264,35 +264,35 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New70()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
-            ArrayList list31 = this.Pop();
-            TBreak tbreak = (TBreak)list31[0];
+            ArrayList node1 = this.Pop();
+            TBreak tbreak = (TBreak)node1[0];
             PStm element = new ABreakStm(tbreak);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New71()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
-            ArrayList list31 = this.Pop();
-            TContinue tcontinue = (TContinue)list31[0];
+            ArrayList node1 = this.Pop();
+            TContinue tcontinue = (TContinue)node1[0];
             PStm element = new AContinueStm(tcontinue);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New72()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
-            ArrayList list31 = this.Pop();
-            TReturn treturn = (TReturn)list31[0];
+            ArrayList node1 = this.Pop();
+            TReturn treturn = (TReturn)node1[0];
             PStm element = new AVoidReturnStm(treturn);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -301,15 +301,15 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New73()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            TReturn treturn = (TReturn)list32[0];
-            PExp exp = (PExp)list31[0];
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TReturn treturn = (TReturn)node1[0];
+            PExp exp = (PExp)node2[0];
             PStm element = new AValueReturnStm(treturn, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -317,24 +317,24 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New74()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            TSemicolon semicolon = (TSemicolon)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            TSemicolon semicolon = (TSemicolon)node1[0];
             PStm element = new AEmptyStm(semicolon);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New75()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            TSemicolon semicolon = (TSemicolon)list31[0];
-            PExp exp = (PExp)list32[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TSemicolon semicolon = (TSemicolon)node2[0];
+            PExp exp = (PExp)node1[0];
             PStm element = new AExpStm(semicolon, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -343,18 +343,18 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New76()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node5 = this.Pop();
             this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
             this.Pop();
-            TLParen lparen = (TLParen)list33[0];
-            PExp exp = (PExp)list32[0];
-            PStm then = (PStm)list31[0];
+            TLParen lparen = (TLParen)node2[0];
+            PExp exp = (PExp)node3[0];
+            PStm then = (PStm)node5[0];
             PStm element = new AIfThenStm(lparen, exp, then);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -363,21 +363,21 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New77()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node7 = this.Pop();
             this.Pop();
-            ArrayList list32 = this.Pop();
+            ArrayList node5 = this.Pop();
             this.Pop();
-            ArrayList list33 = this.Pop();
-            ArrayList list34 = this.Pop();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
             this.Pop();
-            TLParen lparen = (TLParen)list34[0];
-            PExp exp = (PExp)list33[0];
-            PStm then = (PStm)list32[0];
-            PStm elze = (PStm)list31[0];
+            TLParen lparen = (TLParen)node2[0];
+            PExp exp = (PExp)node3[0];
+            PStm then = (PStm)node5[0];
+            PStm elze = (PStm)node7[0];
             PStm element = new AIfThenElseStm(lparen, exp, then, elze);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -386,21 +386,21 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New78()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node7 = this.Pop();
             this.Pop();
-            ArrayList list32 = this.Pop();
+            ArrayList node5 = this.Pop();
             this.Pop();
-            ArrayList list33 = this.Pop();
-            ArrayList list34 = this.Pop();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
             this.Pop();
-            TLParen lparen = (TLParen)list34[0];
-            PExp exp = (PExp)list33[0];
-            PStm then = (PStm)list32[0];
-            PStm elze = (PStm)list31[0];
+            TLParen lparen = (TLParen)node2[0];
+            PExp exp = (PExp)node3[0];
+            PStm then = (PStm)node5[0];
+            PStm elze = (PStm)node7[0];
             PStm element = new AIfThenElseStm(lparen, exp, then, elze);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -408,18 +408,18 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New79()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node5 = this.Pop();
             this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
             this.Pop();
-            TLParen lparen = (TLParen)list33[0];
-            PExp condition = (PExp)list32[0];
-            PStm body = (PStm)list31[0];
+            TLParen lparen = (TLParen)node2[0];
+            PExp condition = (PExp)node3[0];
+            PStm body = (PStm)node5[0];
             PStm element = new AWhileStm(lparen, condition, body);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -427,18 +427,18 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New80()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node5 = this.Pop();
             this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
             this.Pop();
-            TLParen lparen = (TLParen)list33[0];
-            PExp condition = (PExp)list32[0];
-            PStm body = (PStm)list31[0];
+            TLParen lparen = (TLParen)node2[0];
+            PExp condition = (PExp)node3[0];
+            PStm body = (PStm)node5[0];
             PStm element = new AWhileStm(lparen, condition, body);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -446,42 +446,42 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New81()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            TIntegerLiteral literal = (TIntegerLiteral)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            TIntegerLiteral literal = (TIntegerLiteral)node1[0];
             PExp element = new AIntConstExp(literal);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New82()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            TFixedLiteral literal = (TFixedLiteral)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            TFixedLiteral literal = (TFixedLiteral)node1[0];
             PExp element = new AFixedConstExp(literal);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New83()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PBool b = (PBool)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PBool b = (PBool)node1[0];
             PExp element = new ABooleanConstExp(b);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New84()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            TStringLiteral literal = (TStringLiteral)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            TStringLiteral literal = (TStringLiteral)node1[0];
             PExp element = new AStringConstExp(literal);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -489,11 +489,11 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New85()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
             ANullExp element = new ANullExp();
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -502,20 +502,20 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New86()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
             ATrueBool element = new ATrueBool();
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New87()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
             AFalseBool element = new AFalseBool();
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -523,19 +523,19 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New88()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
-            return atList;
+            return nodeList;
         }
 
         private ArrayList New89()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            TIdentifier id = (TIdentifier)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            TIdentifier id = (TIdentifier)node1[0];
             PName element = new ASimpleName(id);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -544,23 +544,23 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New90()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
             this.Pop();
-            ArrayList list32 = this.Pop();
-            TypedList list3 = new TypedList();
-            TIdentifier element = (TIdentifier)list32[0];
-            TIdentifier nid = (TIdentifier)list31[0];
+            ArrayList node1 = this.Pop();
+            TypedList names = new TypedList();
+            TIdentifier element = (TIdentifier)node1[0];
+            TIdentifier nid = (TIdentifier)node3[0];
             if (element != null)
             {
-                list3.Add(element);
+                names.Add(element);
             }
             if (nid != null)
             {
-                list3.Add(nid);
+                names.Add(nid);
             }
-            atList.Add(list3);
-            return atList;
+            nodeList.Add(names);
+            return nodeList;
         }
 
         /// <summary>
@@ -569,41 +569,41 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New91()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
             this.Pop();
-            ArrayList list32 = this.Pop();
-            TypedList list3 = new TypedList();
-            TypedList nlist = (TypedList)list32[0];
-            TIdentifier nid = (TIdentifier)list31[0];
+            ArrayList node1 = this.Pop();
+            TypedList names = new TypedList();
+            TypedList nlist = (TypedList)node1[0];
+            TIdentifier nid = (TIdentifier)node3[0];
             if (nlist != null)
             {
-                list3.AddAll(nlist);
+                names.AddAll(nlist);
             }
             if (nid != null)
             {
-                list3.Add(nid);
+                names.Add(nid);
             }
-            atList.Add(list3);
-            return atList;
+            nodeList.Add(names);
+            return nodeList;
         }
 
         private ArrayList New92()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New93()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         /// <summary>
@@ -612,36 +612,36 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New94()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            TLBracket lbracket = (TLBracket)list32[0];
-            PExp baseExp = (PExp)list33[0];
-            PExp exp = (PExp)list31[0];
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TLBracket lbracket = (TLBracket)node2[0];
+            PExp baseExp = (PExp)node1[0];
+            PExp exp = (PExp)node3[0];
             PLvalue element = new AArrayLvalue(lbracket, baseExp, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New95()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New96()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PLvalue lvalue = (PLvalue)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PLvalue lvalue = (PLvalue)node1[0];
             PExp element = new ALvalueExp(lvalue);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -650,63 +650,63 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New97()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
-            ArrayList list31 = this.Pop();
+            ArrayList node2 = this.Pop();
             this.Pop();
-            PExp exp = (PExp)list31[0];
+            PExp exp = (PExp)node2[0];
             PExp element = new AParenExp(exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New98()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New99()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New100()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PLvalue lvalue = (PLvalue)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PLvalue lvalue = (PLvalue)node1[0];
             PExp element = new ALvalueExp(lvalue);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New101()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
-            ArrayList list31 = this.Pop();
+            ArrayList node2 = this.Pop();
             this.Pop();
-            PExp exp = (PExp)list31[0];
+            PExp exp = (PExp)node2[0];
             PExp element = new AParenExp(exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New102()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         /// <summary>
@@ -714,10 +714,10 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New103()
         {
-            ArrayList atList = new ArrayList();
-            TypedList list3 = new TypedList();
-            atList.Add(list3);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            TypedList arguments = new TypedList();
+            nodeList.Add(arguments);
+            return nodeList;
         }
 
         /// <summary>
@@ -726,16 +726,16 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New104()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            TypedList list3 = new TypedList();
-            TypedList nlist = (TypedList)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            TypedList arguments = new TypedList();
+            TypedList nlist = (TypedList)node1[0];
             if (nlist != null)
             {
-                list3.AddAll(nlist);
+                arguments.AddAll(nlist);
             }
-            atList.Add(list3);
-            return atList;
+            nodeList.Add(arguments);
+            return nodeList;
         }
 
         /// <summary>
@@ -743,16 +743,16 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New105()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            TypedList list3 = new TypedList();
-            PExp element = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            TypedList arguments = new TypedList();
+            PExp element = (PExp)node1[0];
             if (element != null)
             {
-                list3.Add(element);
+                arguments.Add(element);
             }
-            atList.Add(list3);
-            return atList;
+            nodeList.Add(arguments);
+            return nodeList;
         }
 
         /// <summary>
@@ -761,23 +761,23 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New106()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
             this.Pop();
-            ArrayList list32 = this.Pop();
-            TypedList list3 = new TypedList();
-            TypedList nlist = (TypedList)list32[0];
-            PExp exp = (PExp)list31[0];
+            ArrayList node1 = this.Pop();
+            TypedList arguments = new TypedList();
+            TypedList nlist = (TypedList)node1[0];
+            PExp exp = (PExp)node3[0];
             if (nlist != null)
             {
-                list3.AddAll(nlist);
+                arguments.AddAll(nlist);
             }
             if (exp != null)
             {
-                list3.Add(exp);
+                arguments.Add(exp);
             }
-            atList.Add(list3);
-            return atList;
+            nodeList.Add(arguments);
+            return nodeList;
         }
 
         /// <summary>
@@ -786,30 +786,30 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New107()
         {
-            ArrayList atList = new ArrayList();
+            ArrayList nodeList = new ArrayList();
             this.Pop();
-            ArrayList list31 = this.Pop();
+            ArrayList node3 = this.Pop();
             this.Pop();
-            ArrayList list32 = this.Pop();
+            ArrayList node1 = this.Pop();
             TypedList elist = new TypedList();
-            TIdentifier id = (TIdentifier)list32[0];
-            TypedList list = (TypedList)list31[0];
+            TIdentifier id = (TIdentifier)node1[0];
+            TypedList list = (TypedList)node3[0];
             if (list != null)
             {
                 elist.AddAll(list);
             }
             PExp element = new ASimpleInvokeExp(id, elist);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New108()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         /// <summary>
@@ -818,15 +818,15 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New109()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            TComplement complement = (TComplement)list32[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TComplement complement = (TComplement)node1[0];
             PUnop unop = new AComplementUnop(complement);
-            PExp exp = (PExp)list31[0];
+            PExp exp = (PExp)node2[0];
             PExp element = new AUnopExp(unop, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
     }
 }

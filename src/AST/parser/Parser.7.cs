@@ -7,11 +7,11 @@ namespace Galaxy_Script_Editor.AST.parser
     {
         private ArrayList New110()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         /// <summary>
@@ -19,24 +19,24 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New111()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            TMinus minus = (TMinus)list32[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TMinus minus = (TMinus)node1[0];
             PUnop unop = new ANegateUnop(minus);
-            PExp exp = (PExp)list31[0];
+            PExp exp = (PExp)node2[0];
             PExp element = new AUnopExp(unop, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New112()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         /// <summary>
@@ -45,344 +45,344 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New113()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new ATimesBinop((TStar)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new ATimesBinop((TStar)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New114()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new ADivideBinop((TDiv)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new ADivideBinop((TDiv)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New115()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new AModuloBinop((TMod)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new AModuloBinop((TMod)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New116()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New117()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new APlusBinop((TPlus)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new APlusBinop((TPlus)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New118()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new AMinusBinop((TMinus)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new AMinusBinop((TMinus)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New119()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New120()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new ALBitShiftBinop((TLBitShift)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new ALBitShiftBinop((TLBitShift)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New121()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new ARBitShiftBinop((TRBitShift)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new ARBitShiftBinop((TRBitShift)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New122()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New123()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new ALtBinop((TLt)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new ALtBinop((TLt)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New124()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new AGtBinop((TGt)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new AGtBinop((TGt)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New125()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new ALeBinop((TLteq)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new ALeBinop((TLteq)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New126()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new AGeBinop((TGteq)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new AGeBinop((TGteq)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New127()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New128()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new AEqBinop((TEq)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new AEqBinop((TEq)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New129()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new ANeBinop((TNeq)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new ANeBinop((TNeq)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New130()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New131()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new AAndBinop((TAnd)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new AAndBinop((TAnd)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New132()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New133()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new AXorBinop((TXor)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new AXorBinop((TXor)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New134()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New135()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new AOrBinop((TOr)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new AOrBinop((TOr)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New136()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New137()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new ALazyAndBinop((TAndAnd)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new ALazyAndBinop((TAndAnd)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New138()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New139()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            PExp left = (PExp)list33[0];
-            PBinop binop = new ALazyOrBinop((TOrOr)list32[0]);
-            PExp right = (PExp)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PExp left = (PExp)node1[0];
+            PBinop binop = new ALazyOrBinop((TOrOr)node2[0]);
+            PExp right = (PExp)node3[0];
             PExp element = new ABinopExp(left, binop, right);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New140()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            PExp exp = (PExp)list31[0];
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            PExp exp = (PExp)node1[0];
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         /// <summary>
@@ -391,62 +391,62 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New141()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
             TConst const2 = null;
-            PLvalue lvalue = (PLvalue)list31[0];
+            PLvalue lvalue = (PLvalue)node1[0];
             TIdentifier identifier = null;
             PAssignop assignop = null;
             PExp exp = null;
             PExp element = new AShadySAssignmentExp(const2, lvalue, identifier, assignop, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New142()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            TConst const2 = (TConst)list32[0];
-            PLvalue lvalue = (PLvalue)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TConst const2 = (TConst)node1[0];
+            PLvalue lvalue = (PLvalue)node2[0];
             TIdentifier identifier = null;
             PAssignop assignop = null;
             PExp exp = null;
             PExp element = new AShadySAssignmentExp(const2, lvalue, identifier, assignop, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New143()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
             TConst const2 = null;
-            PLvalue lvalue = (PLvalue)list32[0];
-            TIdentifier identifier = (TIdentifier)list31[0];
+            PLvalue lvalue = (PLvalue)node1[0];
+            TIdentifier identifier = (TIdentifier)node2[0];
             PAssignop assignop = null;
             PExp exp = null;
             PExp element = new AShadySAssignmentExp(const2, lvalue, identifier, assignop, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New144()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            TConst const2 = (TConst)list33[0];
-            PLvalue lvalue = (PLvalue)list32[0];
-            TIdentifier identifier = (TIdentifier)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TConst const2 = (TConst)node1[0];
+            PLvalue lvalue = (PLvalue)node2[0];
+            TIdentifier identifier = (TIdentifier)node3[0];
             PAssignop assignop = null;
             PExp exp = null;
             PExp element = new AShadySAssignmentExp(const2, lvalue, identifier, assignop, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -454,66 +454,66 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New145()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
             TConst const2 = null;
-            PLvalue lvalue = (PLvalue)list32[0];
+            PLvalue lvalue = (PLvalue)node1[0];
             TIdentifier identifier = null;
-            PAssignop assignop = (PAssignop)list31[0];
-            PExp exp = (PExp)list31[1];
+            PAssignop assignop = (PAssignop)node2[0];
+            PExp exp = (PExp)node2[1];
             PExp element = new AShadySAssignmentExp(const2, lvalue, identifier, assignop, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New146()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            TConst const2 = (TConst)list33[0];
-            PLvalue lvalue = (PLvalue)list32[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TConst const2 = (TConst)node1[0];
+            PLvalue lvalue = (PLvalue)node2[0];
             TIdentifier identifier = null;
-            PAssignop assignop = (PAssignop)list31[0];
-            PExp exp = (PExp)list31[1];
+            PAssignop assignop = (PAssignop)node3[0];
+            PExp exp = (PExp)node3[1];
             PExp element = new AShadySAssignmentExp(const2, lvalue, identifier, assignop, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New147()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
+            ArrayList nodeList = new ArrayList();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
             TConst const2 = null;
-            PLvalue lvalue = (PLvalue)list33[0];
-            TIdentifier identifier = (TIdentifier)list32[0];
-            PAssignop assignop = (PAssignop)list31[0];
-            PExp exp = (PExp)list31[1];
+            PLvalue lvalue = (PLvalue)node1[0];
+            TIdentifier identifier = (TIdentifier)node2[0];
+            PAssignop assignop = (PAssignop)node3[0];
+            PExp exp = (PExp)node3[1];
             PExp element = new AShadySAssignmentExp(const2, lvalue, identifier, assignop, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         private ArrayList New148()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            ArrayList list33 = this.Pop();
-            ArrayList list34 = this.Pop();
-            TConst const2 = (TConst)list34[0];
-            PLvalue lvalue = (PLvalue)list33[0];
-            TIdentifier identifier = (TIdentifier)list32[0];
-            PAssignop assignop = (PAssignop)list31[0];
-            PExp exp = (PExp)list31[1];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node4 = this.Pop();
+            ArrayList node3 = this.Pop();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            TConst const2 = (TConst)node1[0];
+            PLvalue lvalue = (PLvalue)node2[0];
+            TIdentifier identifier = (TIdentifier)node3[0];
+            PAssignop assignop = (PAssignop)node4[0];
+            PExp exp = (PExp)node4[1];
             PExp element = new AShadySAssignmentExp(const2, lvalue, identifier, assignop, exp);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
 
         /// <summary>
@@ -522,24 +522,24 @@ namespace Galaxy_Script_Editor.AST.parser
         /// </summary>
         private ArrayList New149()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            ArrayList list32 = this.Pop();
-            PAssignop assignop = (PAssignop)list32[0];
-            PExp exp = (PExp)list31[0];
-            atList.Add(assignop);
-            atList.Add(exp);
-            return atList;
+            ArrayList nodeList = new ArrayList();
+            ArrayList node2 = this.Pop();
+            ArrayList node1 = this.Pop();
+            PAssignop assignop = (PAssignop)node1[0];
+            PExp exp = (PExp)node2[0];
+            nodeList.Add(assignop);
+            nodeList.Add(exp);
+            return nodeList;
         }
 
         private ArrayList New150()
         {
-            ArrayList atList = new ArrayList();
-            ArrayList list31 = this.Pop();
-            TAssign assign = (TAssign)list31[0];
+            ArrayList nodeList = new ArrayList();
+            ArrayList node1 = this.Pop();
+            TAssign assign = (TAssign)node1[0];
             PAssignop element = new AAssignAssignop(assign);
-            atList.Add(element);
-            return atList;
+            nodeList.Add(element);
+            return nodeList;
         }
     }
 }
