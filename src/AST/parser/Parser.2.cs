@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using Galaxy_Script_Editor.AST.node;
 using Galaxy_Script_Editor.AST.analysis;
+using Galaxy_Script_Editor.AST.lexer;
 
 namespace Galaxy_Script_Editor.AST.parser
 {
@@ -17,11 +18,11 @@ namespace Galaxy_Script_Editor.AST.parser
 
 		protected ArrayList nodeList;
 
-		private Galaxy_Script_Editor.AST.lexer.Lexer lexer;
+		private Lexer lexer;
 
 		private Stack stack = new Stack();
 
-		private Galaxy_Script_Editor.AST.parser.TokenIndex converter = new Galaxy_Script_Editor.AST.parser.TokenIndex();
+		private TokenIndex converter = new TokenIndex();
 
 		private int[] action = new int[2];
 
@@ -33,7 +34,7 @@ namespace Galaxy_Script_Editor.AST.parser
 
 		private Token last_token;
 
-		public Galaxy_Script_Editor.AST.analysis.Analysis IgnoredTokens
+		public Analysis IgnoredTokens
 		{
 			get
 			{
@@ -51,7 +52,7 @@ namespace Galaxy_Script_Editor.AST.parser
 
 		private static int[] errors;
 
-		public Parser(Galaxy_Script_Editor.AST.lexer.Lexer lexer)
+		public Parser(Lexer lexer)
 		{
 			this.lexer = lexer;
 		}

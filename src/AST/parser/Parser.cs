@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using Galaxy_Script_Editor.AST.node;
 using Galaxy_Script_Editor.AST.lexer;
+using Galaxy_Script_Editor.AST.analysis;
 
 namespace Galaxy_Script_Editor.AST.parser
 {
@@ -41,7 +42,7 @@ namespace Galaxy_Script_Editor.AST.parser
     /// numbers must match the table layout, so reordering or renumbering these cases breaks
     /// parsing.
     /// </summary>
-    class TokenIndex : Galaxy_Script_Editor.AST.analysis.AnalysisAdapter
+    class TokenIndex : AnalysisAdapter
     {
         /// <summary>
         /// Left unchanged when a token type has no case below, so a stale value from the previous
