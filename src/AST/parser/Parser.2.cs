@@ -1247,7 +1247,7 @@ namespace Galaxy_Script_Editor.AST.parser
 		{
 			ArrayList nodeList = new ArrayList();
 			TypedList tl = new TypedList();
-			AASourceFile node = new AASourceFile((IList)tl, (TIdentifier)null);
+			AASourceFile node = new AASourceFile(tl, null);
 			nodeList.Add(node);
 			return nodeList;
 		}
@@ -1268,7 +1268,7 @@ namespace Galaxy_Script_Editor.AST.parser
 				t1.AddAll(tl);
 			}
 
-			AASourceFile node = new AASourceFile((IList)t1, (TIdentifier)null);
+			AASourceFile node = new AASourceFile(t1, null);
 			nodeList.Add(node);
 			return nodeList;
 		}
@@ -1436,7 +1436,7 @@ namespace Galaxy_Script_Editor.AST.parser
 			ArrayList nodes2 = this.Pop();
 			PType pType = (PType) nodes2[0];
 			TIdentifier tIdentifier = (TIdentifier) nodes[0];
-			AALocalDecl node = new AALocalDecl((TConst)null, pType, tIdentifier, (PExp)null);
+			AALocalDecl node = new AALocalDecl(null, pType, tIdentifier, null);
 			nodeList.Add(node);
 			return nodeList;
 		}
@@ -1449,7 +1449,7 @@ namespace Galaxy_Script_Editor.AST.parser
 			ArrayList nodes2 = this.Pop();
 			PType pType = (PType) nodes2[0];
 			TIdentifier tIdentifier = (TIdentifier) nodes[0];
-			AALocalDecl node = new AALocalDecl((TConst)null, pType, tIdentifier, (PExp)null);
+			AALocalDecl node = new AALocalDecl(null, pType, tIdentifier, null);
 			nodeList.Add(node);
 			return nodeList;
 		}
