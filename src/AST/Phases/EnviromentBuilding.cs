@@ -182,8 +182,7 @@ namespace Galaxy_Script_Editor.AST.Phases
             if (ancestor != null &&
                 ancestor.GetBlock() != null)
             {
-                List<AALocalDecl> hack = data.locals[ancestor];
-                hack.Add(node);
+                data.locals[ancestor].Add(node);
             }
             base.OutAALocalDecl(node);
         }
