@@ -76,7 +76,7 @@ public class Lexer  {
     int start = pos;
     int startLine = line;
     int lastAcceptState = -1;
-    int lastAcceptLength = -1;
+    int lastAcceptToken = -1;
     int acceptLength = -1;
     int lastAcceptPos = -1;
     int lastAcceptLine = -1;
@@ -134,7 +134,7 @@ public class Lexer  {
       if(dfaState >= 0) {
         if(accept[dfaState] != -1) {
           lastAcceptState = dfaState;
-          lastAcceptLength = accept[dfaState];
+          lastAcceptToken = accept[dfaState];
           // pos and line are saved as they stand after the accepting character. The values after
           // the extra lookahead characters are not used, because those characters will be read
           // again.
@@ -146,7 +146,7 @@ public class Lexer  {
         // A failed transition with a recorded accept means a token is returned. Its kind is the
         // accept[] value, which picks which New method runs.
         if(lastAcceptState != -1) {
-          switch(lastAcceptLength) {
+          switch(lastAcceptToken) {
             case 0: {
                 // The token text is only the first acceptLength characters. For example, with
                 // input "a+" the scan reads 'a', then '+', finds no transition, and returns the
