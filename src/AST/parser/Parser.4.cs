@@ -81,7 +81,7 @@ namespace Galaxy_Script_Editor.AST.parser
         }
 
         /// <summary>
-        /// Reduces a local declaration plus its semicolon to a statement; the semicolon is on top
+        /// Reduces an assignment operator and the expression after it; the expression is on top
         /// and comes off first.
         /// </summary>
         private ArrayList New53()
