@@ -1246,8 +1246,8 @@ namespace Galaxy_Script_Editor.AST.parser
 		private ArrayList New0()
 		{
 			ArrayList nodeList = new ArrayList();
-			TypedList tl = new TypedList();
-			AASourceFile node = new AASourceFile(tl, null);
+			TypedList list = new TypedList();
+			AASourceFile node = new AASourceFile(list, null);
 			nodeList.Add(node);
 			return nodeList;
 		}
@@ -1260,15 +1260,15 @@ namespace Galaxy_Script_Editor.AST.parser
 		{
 			ArrayList nodeList = new ArrayList();
 			ArrayList nodes = this.Pop();
-			TypedList t1 = new TypedList();
-			TypedList tl = (TypedList) nodes[0];
+			TypedList list = new TypedList();
+			TypedList decls = (TypedList) nodes[0];
 
-			if(tl != null)
+			if(decls != null)
 			{
-				t1.AddAll(tl);
+				list.AddAll(decls);
 			}
 
-			AASourceFile node = new AASourceFile(t1, null);
+			AASourceFile node = new AASourceFile(list, null);
 			nodeList.Add(node);
 			return nodeList;
 		}
@@ -1340,17 +1340,17 @@ namespace Galaxy_Script_Editor.AST.parser
 			ArrayList nodes = this.Pop();
 			ArrayList nodes2 = this.Pop();
 			this.Pop();
-			TypedList t1 = new TypedList();
+			TypedList list = new TypedList();
 			TIdentifier tIdentifier = (TIdentifier) nodes2[0];
 			// A null member list gives a struct with no members rather than a null list.
-			TypedList tl = (TypedList) nodes[0];
+			TypedList members = (TypedList) nodes[0];
 
-			if(tl != null)
+			if(members != null)
 			{
-				t1.AddAll(tl);
+				list.AddAll(members);
 			}
 
-			AStructDecl node = new AStructDecl(tIdentifier, t1);
+			AStructDecl node = new AStructDecl(tIdentifier, list);
 			nodeList.Add(node);
 			return nodeList;
 		}
@@ -1365,15 +1365,15 @@ namespace Galaxy_Script_Editor.AST.parser
 			this.Pop();
 			ArrayList nodes = this.Pop();
 			this.Pop();
-			TypedList t1 = new TypedList();
-			TypedList tl = (TypedList) nodes[0];
+			TypedList list = new TypedList();
+			TypedList members = (TypedList) nodes[0];
 
-			if(tl != null)
+			if(members != null)
 			{
-				t1.AddAll(tl);
+				list.AddAll(members);
 			}
 
-			nodeList.Add(t1);
+			nodeList.Add(list);
 			return nodeList;
 		}
 
@@ -1385,15 +1385,15 @@ namespace Galaxy_Script_Editor.AST.parser
 		{
 			ArrayList nodeList = new ArrayList();
 			ArrayList nodes = this.Pop();
-			TypedList t1 = new TypedList();
+			TypedList list = new TypedList();
 			PLocalDecl pLocalDecl = (PLocalDecl) nodes[0];
 
 			if(pLocalDecl != null)
 			{
-				t1.Add(pLocalDecl);
+				list.Add(pLocalDecl);
 			}
 
-			nodeList.Add(t1);
+			nodeList.Add(list);
 			return nodeList;
 		}
 
@@ -1406,21 +1406,21 @@ namespace Galaxy_Script_Editor.AST.parser
 			ArrayList nodeList = new ArrayList();
 			ArrayList nodes = this.Pop();
 			ArrayList nodes2 = this.Pop();
-			TypedList t1 = new TypedList();
-			TypedList tl = (TypedList) nodes2[0];
+			TypedList list = new TypedList();
+			TypedList locals = (TypedList) nodes2[0];
 			PLocalDecl pLocalDecl = (PLocalDecl) nodes[0];
 
-			if(tl != null)
+			if(locals != null)
 			{
-				t1.AddAll(tl);
+				list.AddAll(locals);
 			}
 
 			if(pLocalDecl != null)
 			{
-				t1.Add(pLocalDecl);
+				list.Add(pLocalDecl);
 			}
 
-			nodeList.Add(t1);
+			nodeList.Add(list);
 			return nodeList;
 		}
 
