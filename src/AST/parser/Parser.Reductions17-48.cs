@@ -55,11 +55,11 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
             ArrayList node2 = Pop();
-            TConst conts = (TConst) node2[0];
+            TConst constToken = (TConst) node2[0];
             PType type = (PType) node3[0];
             TIdentifier id = (TIdentifier) node4[0];
             PExp exp = (PExp) node5[0];
-            AFieldDecl decl = new AFieldDecl(conts, type, id, exp);
+            AFieldDecl decl = new AFieldDecl(constToken, type, id, exp);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -72,11 +72,11 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
             ArrayList node2 = Pop();
-            TConst conts = (TConst) node2[0];
+            TConst constToken = (TConst) node2[0];
             PType type = (PType) node3[0];
             TIdentifier id = (TIdentifier) node4[0];
             PExp exp = (PExp) node5[0];
-            AFieldDecl decl = new AFieldDecl(conts, type, id, exp);
+            AFieldDecl decl = new AFieldDecl(constToken, type, id, exp);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -91,22 +91,22 @@ namespace Galaxy_Script_Editor.AST.parser
             // Parameters are copied into a new list rather than passing the popped list on. A null
             // parameter entry yields an empty list, so the method node never gets a null parameter
             // list.
-            TypedList typealst = new TypedList();
+            TypedList formals = new TypedList();
             // The void keyword token is wrapped in AVoidType so that every AMethodDecl return type
             // is a PType, whether or not the method is void.
             TVoid returntype2 = (TVoid) node4[0];
             AVoidType returntype = new AVoidType(returntype2);
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
             // This is a method with neither a static nor a native modifier. The first two
             // constructor arguments are the static and native tokens, in that order.
-            AMethodDecl decl = new AMethodDecl(null, null, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(null, null, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -118,17 +118,17 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node6 = Pop();
             ArrayList node5 = Pop();
             ArrayList node4 = Pop();
-            TypedList typealst = new TypedList();
+            TypedList formals = new TypedList();
             PType returntype = (PType) node4[0];
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
-            AMethodDecl decl = new AMethodDecl(null, null, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(null, null, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -140,17 +140,17 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node6 = Pop();
             ArrayList node5 = Pop();
             ArrayList node4 = Pop();
-            TypedList typealst = new TypedList();
+            TypedList formals = new TypedList();
             PType returntype = (PType) node4[0];
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
-            AMethodDecl decl = new AMethodDecl(null, null, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(null, null, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -163,21 +163,21 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node5 = Pop();
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
-            TypedList typealst = new TypedList();
+            TypedList formals = new TypedList();
             // In the static forms the modifier is the third symbol, so the rule has one more pop
             // than New21 to New23.
-            TStatic stname = (TStatic) node3[0];
+            TStatic staticToken = (TStatic) node3[0];
             TVoid returntype2 = (TVoid) node4[0];
             AVoidType returntype = new AVoidType(returntype2);
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
-            AMethodDecl decl = new AMethodDecl(stname, null, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(staticToken, null, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -190,18 +190,18 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node5 = Pop();
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
-            TypedList typealst = new TypedList();
-            TStatic stname = (TStatic) node3[0];
+            TypedList formals = new TypedList();
+            TStatic staticToken = (TStatic) node3[0];
             PType returntype = (PType) node4[0];
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
-            AMethodDecl decl = new AMethodDecl(stname, null, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(staticToken, null, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -214,18 +214,18 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node5 = Pop();
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
-            TypedList typealst = new TypedList();
-            TStatic stname = (TStatic) node3[0];
+            TypedList formals = new TypedList();
+            TStatic staticToken = (TStatic) node3[0];
             PType returntype = (PType) node4[0];
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
-            AMethodDecl decl = new AMethodDecl(stname, null, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(staticToken, null, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -238,21 +238,21 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node5 = Pop();
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
-            TypedList typealst = new TypedList();
-            TNative natname = (TNative) node3[0];
+            TypedList formals = new TypedList();
+            TNative nativeToken = (TNative) node3[0];
             TVoid returntype2 = (TVoid) node4[0];
             AVoidType returntype = new AVoidType(returntype2);
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
             // A native modifier goes in the second constructor slot and the static slot stays
             // null. New30 to New32 fill both slots when both keywords appear.
-            AMethodDecl decl = new AMethodDecl(null, natname, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(null, nativeToken, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -265,18 +265,18 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node5 = Pop();
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
-            TypedList typealst = new TypedList();
-            TNative natname = (TNative) node3[0];
+            TypedList formals = new TypedList();
+            TNative nativeToken = (TNative) node3[0];
             PType returntype = (PType) node4[0];
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
-            AMethodDecl decl = new AMethodDecl(null, natname, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(null, nativeToken, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -289,18 +289,18 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node5 = Pop();
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
-            TypedList typealst = new TypedList();
-            TNative natname = (TNative) node3[0];
+            TypedList formals = new TypedList();
+            TNative nativeToken = (TNative) node3[0];
             PType returntype = (PType) node4[0];
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
-            AMethodDecl decl = new AMethodDecl(null, natname, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(null, nativeToken, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -314,22 +314,22 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
             ArrayList node2 = Pop();
-            TypedList typealst = new TypedList();
+            TypedList formals = new TypedList();
             // Static comes before native here: node2 is cast to TStatic and node3 to TNative.
             // Swapping the source order would make the casts throw.
-            TStatic stname = (TStatic) node2[0];
-            TNative natname = (TNative) node3[0];
+            TStatic staticToken = (TStatic) node2[0];
+            TNative nativeToken = (TNative) node3[0];
             TVoid returntype2 = (TVoid) node4[0];
             AVoidType returntype = new AVoidType(returntype2);
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
-            AMethodDecl decl = new AMethodDecl(stname, natname, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(staticToken, nativeToken, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -343,19 +343,19 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
             ArrayList node2 = Pop();
-            TypedList typealst = new TypedList();
-            TStatic stname = (TStatic) node2[0];
-            TNative natname = (TNative) node3[0];
+            TypedList formals = new TypedList();
+            TStatic staticToken = (TStatic) node2[0];
+            TNative nativeToken = (TNative) node3[0];
             PType returntype = (PType) node4[0];
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
-            AMethodDecl decl = new AMethodDecl(stname, natname, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(staticToken, nativeToken, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -369,19 +369,19 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
             ArrayList node2 = Pop();
-            TypedList typealst = new TypedList();
-            TStatic stname = (TStatic) node2[0];
-            TNative natname = (TNative) node3[0];
+            TypedList formals = new TypedList();
+            TStatic staticToken = (TStatic) node2[0];
+            TNative nativeToken = (TNative) node3[0];
             PType returntype = (PType) node4[0];
             TIdentifier id = (TIdentifier) node5[0];
-            TypedList params1 = (TypedList) node6[0];
-            if(params1 != null)
+            TypedList parameters = (TypedList) node6[0];
+            if(parameters != null)
             {
-               typealst.AddAll(params1);
+               formals.AddAll(parameters);
             }
             PBlock block = (PBlock) node7[0];
 
-            AMethodDecl decl = new AMethodDecl(stname, natname, returntype, id, typealst, block);
+            AMethodDecl decl = new AMethodDecl(staticToken, nativeToken, returntype, id, formals, block);
             nodeList.Add(decl);
             return nodeList;
         }
@@ -552,13 +552,13 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
             ArrayList node2 = Pop();
-            TLBracket btype = (TLBracket) node3[0];
+            TLBracket lbracket = (TLBracket) node3[0];
             PType type = (PType) node2[0];
             // The size expression sits between the brackets. It is the last value popped before
             // the closing bracket.
             PExp sizeexp = (PExp) node4[0];
-            AArrayTempType adecl = new AArrayTempType(btype, type, sizeexp);
-            nodeList.Add(adecl);
+            AArrayTempType arrayType = new AArrayTempType(lbracket, type, sizeexp);
+            nodeList.Add(arrayType);
             return nodeList;
         }
 
@@ -569,11 +569,11 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node4 = Pop();
             ArrayList node3 = Pop();
             ArrayList node2 = Pop();
-            TLBracket btype = (TLBracket) node3[0];
+            TLBracket lbracket = (TLBracket) node3[0];
             PType type = (PType) node2[0];
             PExp sizeexp = (PExp) node4[0];
-            AArrayTempType aTmpDecl = new AArrayTempType(btype, type, sizeexp);
-            nodeList.Add(aTmpDecl);
+            AArrayTempType arrayType = new AArrayTempType(lbracket, type, sizeexp);
+            nodeList.Add(arrayType);
             return nodeList;
         }
 
@@ -596,9 +596,9 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node1 = Pop();
             // An empty block is built from { }. It gets its own new, empty statement list so later
             // additions are not shared with other blocks.
-            TypedList listtype2 = new TypedList();
+            TypedList statements = new TypedList();
             TRBrace rbrace = (TRBrace) node2[0];
-            AABlock ablock = new AABlock(listtype2, rbrace);
+            AABlock ablock = new AABlock(statements, rbrace);
             TLBrace lbrace = (TLBrace) node1[0];
             // Two results are pushed here: the block at index 0 and the left brace at index 1.
             // Code that reads this reduction may depend on both positions, so keep this order.
@@ -613,16 +613,16 @@ namespace Galaxy_Script_Editor.AST.parser
             ArrayList node3 = Pop();
             ArrayList node2 = Pop();
             ArrayList node1 = Pop();
-            TypedList listtype3 = new TypedList();
+            TypedList statements = new TypedList();
             // The statement list from the inner rule is copied into a new list. A null list gives
             // an empty block instead of a null statement list.
-            TypedList listtype2 = (TypedList) node2[0];
-            if(listtype2 != null)
+            TypedList innerStatements = (TypedList) node2[0];
+            if(innerStatements != null)
             {
-                listtype3.AddAll(listtype2);
+                statements.AddAll(innerStatements);
             }
             TRBrace rbrace = (TRBrace) node3[0];
-            AABlock ablock = new AABlock(listtype3, rbrace);
+            AABlock ablock = new AABlock(statements, rbrace);
             // As in New47, the left brace is returned after the block. It is not passed to the
             // AABlock constructor.
             TLBrace lbrace = (TLBrace) node1[0];
